@@ -1,0 +1,23 @@
+namespace vCloudSchema_31 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vmware.com/vcloud/v1.5")]
+    [System.Xml.Serialization.XmlRootAttribute("EdgeGatewayServiceConfiguration", Namespace="http://www.vmware.com/vcloud/v1.5", IsNullable=false)]
+    public partial class GatewayFeaturesType : VCloudExtensibleType {
+        private NetworkServiceType[] networkServiceField;
+
+        [System.Xml.Serialization.XmlElementAttribute("NetworkService")]
+        public NetworkServiceType[] NetworkService {
+            get {
+                return this.networkServiceField;
+            }
+            set {
+                this.networkServiceField = value;
+            }
+        }
+    }
+}
