@@ -5,7 +5,7 @@ using System.IO;
 using System.Xml;
 
 using System.Xml.Serialization;
-using CVVSWrapperLib;
+using CVVSWrapperLibManaged;
 
 using vCloudSchema_31;
 

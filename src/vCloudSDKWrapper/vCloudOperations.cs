@@ -1,6 +1,5 @@
 using System;
-using vCloudSchema_31 = VMware.VCloud.Schema.v1_5;
-using vCloudSchema_35 = VMware.VCloud.Schema.v1_5;
+using vCloudSchema_31;
 
 namespace vCloudSDKWrapper
 {

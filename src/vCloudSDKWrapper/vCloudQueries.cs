@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 using System.Linq;
 using System.Net.Http;
 using Microsoft.Http.Headers;
-using vCloudSchema_31 = global::vCloudSDKWrapper.vCloudSchema_31;
+using vCloudSchema_31;
 
 
 namespace vCloudSDKWrapper {
