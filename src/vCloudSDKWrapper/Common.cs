@@ -82,7 +82,85 @@ namespace vCloudSDKWrapper
       public List<SInventoryLib> children;
    }
 
+   public enum EInventoryTypeLib
+   {
+      Unknown,
+      Root,
+      Organization,
+      Datacenter,
+      VApp,
+      StoragePolicy,
+      VM
+   }
+
+   public enum EFilterTypeLib
+   {
+      FilterVMName,
+      FilterVMGuestOS
+   }
+
+   // The API's VM status codes
+   public enum EVMStatusLib
+   {
+      VM_STATUS_FAILED_CREATION = -1,
+      VM_STATUS_UNRESOLVED = 0,
+      VM_STATUS_RESOLVED = 1,
+      VM_STATUS_SUSPENDED = 3,
+      VM_STATUS_POWERED_ON = 4,
+      VM_STATUS_WAITING_FOR_INPUT = 5,
+      VM_STATUS_UNKNOWN = 6,
+      VM_STATUS_UNRECOGNIZED = 7,
+      VM_STATUS_POWERED_OFF = 8,
+      VM_STATUS_INCONSISTENT_STATE = 9
+   }
+
+   public struct SVMInfoLib
+   {
+      public string name;
+      public string uuid;
+      public string poweredState;
+      public string hostName;
+      public string moref;
+      public string guestOSName;
+      public string guestOSVersion;
+   }
+
+   public struct SStorageProfileInfoLib
+   {
+      public string name;
+      public string guid;
+      public string moref;
+      public long i64TotalSizeInBytes;
+      public long i64FreeSpaceInBytes;
+      public bool isDefault;
+   }
+
+   public struct SMgmtVersionLib
+   {
+      public string strFullVersion;
+      public string strVersion;
+      public string strBuild;
+   }
+
    #region ACE (Permissions Management) Structures
+
+   // Ordered by the rights they give: comparisons keep users with at least the required level
+   public enum EVCloudUserAccessSettingLib
+   {
+      None,
+      ReadOnly,
+      Change,
+      BackupOperation,
+      FullControl
+   }
+
+   public enum EVCloudGrpNUsrType
+   {
+      UNKNOWN_TYPE,
+      VCLOUD_LOCAL,
+      LDAP,
+      SAML
+   }
 
    public struct SVCloudUserLib
    {

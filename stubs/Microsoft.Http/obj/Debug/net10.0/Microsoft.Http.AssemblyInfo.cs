@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("Microsoft.Http")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+8af827727e6cead645c4f9eb16bf13cc52b940fb")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+98deebc0e46f25af11c771ebd267545e6ca742ec")]
 [assembly: System.Reflection.AssemblyProductAttribute("Microsoft.Http")]
 [assembly: System.Reflection.AssemblyTitleAttribute("Microsoft.Http")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
