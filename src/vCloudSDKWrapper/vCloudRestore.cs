@@ -795,7 +795,7 @@ namespace vCloudSDKWrapper
             if (!m_vcloud.Query.QueryAdminVAppByName(m_vappName, m_vdcName, out qVapp))
             {
                 vCloudLogger.debug("vApp [{0}] doesnt not exist in vCloud Org VDC [{1}]. Will be created", m_vappName, m_vdcName);
-                if (!m_vcloud.Operation.CreateEmptyVApp(m_vdc, m_vappName, "" /*empty description*/))
+                if (!m_vcloud.Operation.CreateEmptyVApp(m_vdc, m_vappName, "" /*empty description*/, new object[0] /*no vApp items*/))
                 {
                     vCloudLogger.debug("Failed to create new vApp with name {0} in vCloud Org VDC [{1}]", m_vappName, m_vdcName);
                     return false;

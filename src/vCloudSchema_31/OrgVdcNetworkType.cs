@@ -18,7 +18,7 @@ namespace vCloudSchema_31 {
 
         private bool isSharedFieldSpecified;
 
-        private VimObjectRefType vimPortGroupRefField;
+        private VimObjectRefType1 vimPortGroupRefField;
 
         private int statusField;
 
@@ -70,7 +70,7 @@ namespace vCloudSchema_31 {
             }
         }
 
-        public VimObjectRefType VimPortGroupRef {
+        public VimObjectRefType1 VimPortGroupRef {
             get {
                 return this.vimPortGroupRefField;
             }

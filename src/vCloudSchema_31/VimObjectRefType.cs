@@ -5,8 +5,10 @@ namespace vCloudSchema_31 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vmware.com/vcloud/v1.5")]
-    public partial class VimObjectRefType {
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VmObjectRefType))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(HostObjectRefType))]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="VimObjectRefType", Namespace="http://www.vmware.com/vcloud/extension/v1.5")]
+    public partial class VimObjectRefType1 {
         private ReferenceType vimServerRefField;
 
         private string moRefField;
