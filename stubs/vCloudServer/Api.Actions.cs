@@ -251,14 +251,12 @@ namespace vCloudServer
             return "vm-" + (max + 1);
         }
 
-        static readonly Random Rng = new Random();
-
         string NewMac()
         {
             var used = new HashSet<string>(inv.Root.Descendants("Nic").Select(n => Inventory.A(n, "mac")), StringComparer.OrdinalIgnoreCase);
             string mac;
             do
-                mac = string.Format("00:50:56:{0:x2}:{1:x2}:{2:x2}", Rng.Next(256), Rng.Next(256), Rng.Next(256));
+                mac = string.Format("00:50:56:{0:x2}:{1:x2}:{2:x2}", Random.Shared.Next(256), Random.Shared.Next(256), Random.Shared.Next(256));
             while (used.Contains(mac));
             return mac;
         }
