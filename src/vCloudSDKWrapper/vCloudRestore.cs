@@ -367,18 +367,19 @@ namespace vCloudSDKWrapper
                     return false;
                 }
 
-                // A template's name comes from its VAppTemplate element, while a VM's name comes
-                // from its Vm element.
+                // A template's names come from its VAppTemplate elements (the VM's and the vApp
+                // template's), while a VM's come from its Vm and VApp elements.
                 if (m_isTemplate)
                 {
                     m_vmNameBackup = m_template.name;
+                    m_vappNameBackup = m_templateApp.name;
                 }
                 else
                 {
                     m_vmNameBackup = m_vm.name;
+                    m_vappNameBackup = m_vapp.name;
                 }
 
-                m_vappNameBackup = m_vapp.name;
                 m_vdcNameBackup = m_vdc.name;
                 // The working names start as the backup names. PrepareForRestore, PrepareVdc,
                 // PrepareVapp and PrepareVm then replace them with target names where that
@@ -861,9 +862,9 @@ namespace vCloudSDKWrapper
             {
                 //VC attaches a suffix to the VM name if it is created through catalog or enabled for fast provisioning.
                 //For in place restore this suffix is removed, otherwise we would always end up in an import case.
-                if (m_vmName.StartsWith(m_vm.name) && m_vmName.Length - m_vm.name.Length == 5 && m_vmName[m_vmName.Length - 5] == '-')
+                if (m_vmName.StartsWith(m_vmNameBackup) && m_vmName.Length - m_vmNameBackup.Length == 5 && m_vmName[m_vmName.Length - 5] == '-')
                 {
-                    m_vmName = m_vm.name;
+                    m_vmName = m_vmNameBackup;
                 }
             }
 
@@ -1524,9 +1525,14 @@ namespace vCloudSDKWrapper
 
             RestoreVmNicConnection();
 
-            // NIC, startup order, metadata and operating system settings are re-applied after the
-            // VM is in place. Their results are logged or ignored, so none of them can fail the
-            // restore.
+            // NIC, guest customization, startup order, metadata and operating system settings are
+            // re-applied after the VM is in place. Their results are logged or ignored, so none of
+            // them can fail the restore.
+            if (!RestoreVmGuestCustomization())
+            {
+                vCloudLogger.error("Failed to restore guest customization for VM [{0}]. Soft failure", m_vmName);
+            }
+
             RestoreVmStartupOrder();
 
             if (!RestoreMetadata(m_vmMetadata, m_vm.href))
