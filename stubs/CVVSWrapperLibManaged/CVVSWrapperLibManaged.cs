@@ -1,9 +1,7 @@
 // Stand-in for the host agent's own logging and settings library (CVVSWrapperLibManaged), which is
-// not to be had. Log lines go to standard error, or to the file named by the environment variable
-// CV_LOG_FILE when it is set. A setting is read from the environment variable of the same name; an
-// absent or unreadable one leaves the caller's value as it is.
+// not to be had. Log lines go to standard error. A setting is read from the environment variable of
+// the same name; an absent or unreadable one leaves the caller's value as it is.
 using System;
-using System.IO;
 
 namespace CVVSWrapperLibManaged
 {
@@ -54,14 +52,8 @@ namespace CVVSWrapperLibManaged
             string text = args == null || args.Length == 0 ? message : string.Format(message, args);
             string line = string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2} [{3}] {4}{5}", DateTime.Now, m_appName, m_jobId, level,
                                         string.IsNullOrEmpty(method) ? "" : method + "() - ", text);
-            string file = Environment.GetEnvironmentVariable("CV_LOG_FILE");
             lock (s_lock)
-            {
-                if (string.IsNullOrEmpty(file))
-                    Console.Error.WriteLine(line);
-                else
-                    File.AppendAllText(file, line + Environment.NewLine);
-            }
+                Console.Error.WriteLine(line);
         }
     }
 
