@@ -359,6 +359,11 @@ namespace vCloudSDKWrapper
                {
                   vCloudLogger.error( "Failed to get user. Recieved type {0}", accessSetting.Item.GetType().ToString() );
                }
+               else if ( userRef.type.Equals( "application/vnd.vmware.admin.group+xml" ) )
+               {
+                  addUserToMap( new SVCloudUserLib( userRef, orgUsers.getGroupNameWithDomain( userRef )
+                      , SVCloudUserLib.GetAccessSetting( accessSetting.AccessLevel ), orgUsers.getGroupType( userRef ) ) );
+               }
                else
                {
                   addUserToMap( new SVCloudUserLib( userRef, orgUsers.getUserNameWithDomain( userRef )
@@ -572,8 +577,8 @@ namespace vCloudSDKWrapper
          if ( m_OrgName == null )
          {
             vCloudSchema_31.OrgType orgType = null;
-            m_vcloud.GetEntity<vCloudSchema_31.OrgType>( m_url, out orgType );
-            m_OrgName = orgType.name;
+            if ( m_vcloud.GetEntity<vCloudSchema_31.OrgType>( m_url, out orgType ) )
+               m_OrgName = orgType.name;
          }
          return m_OrgName;
       }
@@ -602,6 +607,13 @@ namespace vCloudSDKWrapper
          else
             return groupRecord.name;
       }
+      public string getGroupNameWithDomain( vCloudSchema_31.ReferenceType group )
+      {
+         if ( getGroupType( group ) == EVCloudGrpNUsrType.LDAP )
+            return addDomainToUsername( group.name );
+         else
+            return group.name;
+      }
       private string addDomainToUsername( string userName )
       {
          return getDomainName() + userName;
@@ -613,7 +625,7 @@ namespace vCloudSDKWrapper
       public bool isLDAPUser( vCloudSchema_31.ReferenceType user )
       {
          populateOrgUsers();
-         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers )
+         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers ?? new vCloudSchema_31.QueryResultAdminUserRecordType[0] )
          {
             if ( userRec.href.Equals( user.href ) && isLDAPUser( userRec ) )
                return true;
@@ -623,7 +635,7 @@ namespace vCloudSDKWrapper
       public bool isOrgUser( vCloudSchema_31.ReferenceType user )
       {
          populateOrgUsers();
-         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers )
+         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers ?? new vCloudSchema_31.QueryResultAdminUserRecordType[0] )
          {
             if ( userRec.href.Equals( user.href ) )
                return true;
@@ -638,7 +650,7 @@ namespace vCloudSDKWrapper
       public bool isSAMLUser( vCloudSchema_31.ReferenceType user )
       {
          populateOrgUsers();
-         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers )
+         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers ?? new vCloudSchema_31.QueryResultAdminUserRecordType[0] )
          {
             if ( userRec.href.Equals( user.href ) && isSAMLUser( userRec ) )
                return true;
@@ -652,7 +664,7 @@ namespace vCloudSDKWrapper
       public EVCloudGrpNUsrType getUserType( vCloudSchema_31.ReferenceType user )
       {
          populateOrgUsers();
-         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers )
+         foreach ( vCloudSchema_31.QueryResultAdminUserRecordType userRec in m_orgUsers ?? new vCloudSchema_31.QueryResultAdminUserRecordType[0] )
          {
             if ( userRec.href.Equals( user.href ) )
             {
@@ -677,7 +689,7 @@ namespace vCloudSDKWrapper
       public EVCloudGrpNUsrType getGroupType( vCloudSchema_31.ReferenceType group )
       {
          populateOrgUsers();
-         foreach ( vCloudSchema_31.QueryResultAdminGroupRecordType grpRec in m_orgGroups )
+         foreach ( vCloudSchema_31.QueryResultAdminGroupRecordType grpRec in m_orgGroups ?? new vCloudSchema_31.QueryResultAdminGroupRecordType[0] )
          {
             if ( grpRec.href.Equals( group.href ) )
             {

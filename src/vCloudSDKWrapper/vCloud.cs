@@ -523,7 +523,7 @@ namespace vCloudSDKWrapper
 
                // Craft the URL from the admin record.
                 string PowerOnActionUrl = String.Format("{0}/power/action/powerOn", vmadminRecord.href);
-                m_connection.PostUrl(PowerOnActionUrl);
+                reply = m_connection.PostUrl(PowerOnActionUrl);
 
                 if (reply == null)
                 {
@@ -616,7 +616,7 @@ namespace vCloudSDKWrapper
             QueryResultVirtualCenterRecordType[] vimServerRecords = null;
             try
             {
-                if (m_queries.QueryVCenterList(out vimServerRecords))
+                if (m_queries.QueryVCenterList(out vimServerRecords) && vimServerRecords != null)
                 {
                     vCloudLogger.debug("Available vCenterServers:");
                     foreach (QueryResultVirtualCenterRecordType vimServerRecord in vimServerRecords)

@@ -408,6 +408,7 @@ namespace vCloudSDKWrapper
                 {
                     vCloudLogger.error("Failed request POST {0}", url);
                     vCloudLogger.error("Exception - {0}", ex.ToString());
+                    m_httpClient.DefaultHeaders.Remove("Content-Length");
                     responseMsg = null;
                     retry = true;
                 }

@@ -237,7 +237,8 @@ namespace vCloudSDKWrapper
                 }
                 string url = m_vCloud.Utils.FindLinkUrlByType(m_vCloud.Session.Link, "application/vnd.vmware.vcloud.entity+xml");
                 vCloudSchema_31.EntityType entity;
-                m_vCloud.GetEntity<EntityType>(url + id, out entity);
+                if (!m_vCloud.GetEntity<EntityType>(url + id, out entity))
+                    return null;
                 id = m_vCloud.Utils.FindLinkUrlByType(entity.Link, "application/vnd.vmware.vcloud.vm+xml");
             }
 
@@ -390,6 +391,11 @@ namespace vCloudSDKWrapper
 
         public bool GetVMInfoStructFromVM(VmType vm, out SVMInfoLib sVMInfo)
         {
+            sVMInfo = new SVMInfoLib();
+
+            if (vm == null)
+                return false;
+
             sVMInfo.name = vm.name;
             sVMInfo.uuid = vm.id.Replace("urn:vcloud:vm:", "");
             sVMInfo.poweredState = GetVMStatusToString(vm.status);
@@ -528,7 +534,7 @@ namespace vCloudSDKWrapper
 
             }
 
-            return true;
+            return false;
         }
 
         public string GetVMStatusToString(int value)

@@ -128,6 +128,9 @@ namespace vCloudSDKWrapper
 
         static public String GetFocus()
         {
+            if (_logger == null)
+                return "";
+
             return _logger.GetFocus();
         }
     }

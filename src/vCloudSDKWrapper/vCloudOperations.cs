@@ -32,6 +32,12 @@ namespace vCloudSDKWrapper
                         composeItems[0] = vAppItem;
                 }
 
+                if (composeItems[0] != null)
+                {
+                    composeVAppParams.InstantiationParams = new vCloudSchema_31.InstantiationParamsType();
+                    composeVAppParams.InstantiationParams.Items = composeItems;
+                }
+
                 string url = "";
                 vCloudSchema_31.VAppType response;
 
@@ -55,7 +61,7 @@ namespace vCloudSDKWrapper
 
                 m_utils.WaitForUnresolvedVApp(ref response);
 
-                if (response.status == 0)
+                if (response.status <= 0)
                 {
                     vCloudLogger.error("vApp Creation failed status = {0}", response.status);
                     return (false);
@@ -112,7 +118,7 @@ namespace vCloudSDKWrapper
 
                 m_utils.WaitForUnresolvedVApp(ref vApp);
 
-                if (vApp.status == 0)
+                if (vApp.status <= 0)
                 {
                     vCloudLogger.error("vApp Creation failed status = {0}", vApp.status);
                     return (false);
@@ -241,7 +247,7 @@ namespace vCloudSDKWrapper
 
                 m_utils.WaitForUnresolvedVAppTemplate(ref vAppTemplate);
 
-                if (vAppTemplate.status == 0)
+                if (vAppTemplate.status <= 0)
                 {
                     vCloudLogger.error("vApp Creation failed status = {0}", vAppTemplate.status);
                     return (false);

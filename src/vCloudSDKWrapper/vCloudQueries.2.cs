@@ -125,8 +125,10 @@ namespace vCloudSDKWrapper
              {
                  vCloudSchema_31.QueryResultRecordsType results = null;
                  results = GetQueryResultsPage<vCloudSchema_31.QueryResultRecordsType>(pagedQueryString, elementName, elementType, "Record",xmlRootName);
-                 if (results == null || results.Record == null)
-                     return null; // query failed and we have no results
+                 if (results == null)
+                     return null; // query failed
+                 if (results.Record == null)
+                     break; // no more results
 
                  totalCount = results.total;
                  accList.AddRange(results.Record);
@@ -138,8 +140,10 @@ namespace vCloudSDKWrapper
              {
                  vCloudSchema_31.ReferencesType results = null;
                  results = GetQueryResultsPage<vCloudSchema_31.ReferencesType>(pagedQueryString, elementName, elementType, "Reference",xmlRootName);
-                 if (results == null || results.Reference == null)
-                     return null; // query failed and we have no results
+                 if (results == null)
+                     return null; // query failed
+                 if (results.Reference == null)
+                     break; // no more results
 
                  totalCount = results.total;
                  accList.AddRange(results.Reference);
@@ -156,7 +160,7 @@ namespace vCloudSDKWrapper
          if (accList.Count == 0)
          {
              vCloudLogger.error("No Results returned for query {0}", queryString);
-             return null;
+             return accList;
          }
 
          return accList;
@@ -408,7 +412,7 @@ namespace vCloudSDKWrapper
           vCloudLogger.debugLow("could not find vCenter [{0}] using name/url queries, searching list", name);
           vCloudSchema_31.QueryResultVirtualCenterRecordType[] vCenterList = null;
 
-          if (QueryVCenterList(out vCenterList))
+          if (QueryVCenterList(out vCenterList) && vCenterList != null)
           {
               foreach (vCloudSchema_31.QueryResultVirtualCenterRecordType vc in vCenterList)
               {
@@ -502,6 +506,8 @@ namespace vCloudSDKWrapper
          {
             object[] results = GetQueryResultsArray(queryString, elementName, typeof(T));
             if (results == null)
+               return false;
+            if (results.Length == 0)
                return true;
 
             entityList = Array.ConvertAll(results, item => (T)item);
@@ -522,7 +528,7 @@ namespace vCloudSDKWrapper
          {
             List<object> results = GetQueryResultList(queryString, elementName, typeof(T), rootName);
             if (results == null)
-                return true;
+                return false;
             if (!results.Any())
                 return true;
 
@@ -579,12 +585,12 @@ namespace vCloudSDKWrapper
       }
       public bool QueryStorageProfileByMoref(string moref, string vdcname, out vCloudSchema_31.QueryResultAdminOrgVdcStorageProfileRecordType storageProfile)
       {
-         string queryString = string.Format("?type=adminOrgVdcStorageProfile&format=records&filter=(storageProfileMoref=={0};vdcName=={1})", moref, vdcname);
+         string queryString = string.Format("?type=adminOrgVdcStorageProfile&format=records&filter=(storageProfileMoref=={0};vdcName=={1})&filterEncoded=true", moref, Uri.EscapeDataString(vdcname));
          return QueryEntity(queryString, "AdminOrgVdcStorageProfileRecord", out storageProfile, "");
       }
       public bool QueryStorageProfileRefByMoref(string moref, string vdcname, out vCloudSchema_31.ReferenceType storageProfile)
       {
-         string queryString = string.Format("?type=adminOrgVdcStorageProfile&format=references&filter=(storageProfileMoref=={0};vdcName=={1})", moref, vdcname);
+         string queryString = string.Format("?type=adminOrgVdcStorageProfile&format=references&filter=(storageProfileMoref=={0};vdcName=={1})&filterEncoded=true", moref, Uri.EscapeDataString(vdcname));
          return QueryEntity(queryString, "AdminOrgVdcStorageProfileReference", out storageProfile, "AdminOrgVdcStorageProfileReferences");
       }
       public bool QueryStorageProfilesForVDC(string vdcRef, out vCloudSchema_31.QueryResultAdminOrgVdcStorageProfileRecordType[] storageProfiles)
@@ -741,7 +747,7 @@ namespace vCloudSDKWrapper
       
          // First - Try Domain settings
          string queryParams = @"&fields=metadata:{0}&filter=(metadata:{0}=={1})&filterEncoded=true";
-         queryParams = string.Format(queryParams, tagName, tagValue);
+         queryParams = string.Format(queryParams, tagName, Uri.EscapeDataString(tagValue ?? ""));
 
          vms = QueryVMRecords<T>(queryParams);
 
@@ -749,7 +755,7 @@ namespace vCloudSDKWrapper
          if (vms == null || vms.Count == 0)
          {
             queryParams = @"&fields=metadata@SYSTEM:{0}&filter=(metadata@SYSTEM:{0}=={1})&filterEncoded=true";
-            queryParams = string.Format(queryParams, tagName, tagValue);
+            queryParams = string.Format(queryParams, tagName, Uri.EscapeDataString(tagValue ?? ""));
             vms = QueryVMRecords<T>(queryParams);
          }
 

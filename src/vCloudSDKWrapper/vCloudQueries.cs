@@ -225,10 +225,12 @@ namespace vCloudSDKWrapper {
             {
                vCloudSchema_31.QueryResultRecordsType resultsPage = null;
                resultsPage = GetQueryResultsPage<vCloudSchema_31.QueryResultRecordsType>(pageQueryString, elementName, elementType, "Record", xmlRootName);
-               // If any page fails or lacks a Record array, items gathered from earlier pages are
-               // discarded and the whole query returns null.
-               if(resultsPage == null || resultsPage.Record == null)
+               // If any page fails, items gathered from earlier pages are discarded and the whole
+               // query returns null. A page without a Record array holds no more results.
+               if(resultsPage == null)
                   return null; // failure
+               if(resultsPage.Record == null)
+                  break;
 
                // save the totals from the first query - remember XML results
                // aren't modified once retrieved from the web
@@ -243,10 +245,12 @@ namespace vCloudSDKWrapper {
             {
                vCloudSchema_31.ReferencesType referencesPage = null;
                referencesPage = GetQueryResultsPage<vCloudSchema_31.ReferencesType>(pageQueryString, elementName, elementType, "Reference", xmlRootName);
-               // Same rule for reference pages: a failed page or a missing Reference array fails
-               // the whole query.
-               if(referencesPage == null || referencesPage.Reference == null)
+               // Same rule for reference pages: a failed page fails the whole query, and a page
+               // without a Reference array ends it.
+               if(referencesPage == null)
                   return null; // failure
+               if(referencesPage.Reference == null)
+                  break;
 
                // save the totals from the first query - remember XML results
                // aren't modified once retrieved from the web
@@ -259,13 +263,12 @@ namespace vCloudSDKWrapper {
             }
          } while(itemList.Count < totalRecords);
 
-         // Zero items is reported the same way as a failure, logged and returned as null.
-         // QueryEntityList turns that null into true with a null output, while QueryEntity turns
-         // it into false.
+         // Zero items is logged and returned as an empty list. QueryEntityList turns that into
+         // true with a null output, while QueryEntity turns it into false.
          if(itemList.Count == 0)
          {
             vCloudLogger.error("No Results returned for query {0}", queryString);
-            return null;
+            return itemList;
          }
 
          return itemList;
@@ -281,8 +284,8 @@ namespace vCloudSDKWrapper {
       /// System.Array object on success </returns>
       private object[] GetQueryResultsArray(string queryString, string elementName, Type elementType, string xmlRootName = "")
       {
-         // Converts the paged list to an array. A null from GetQueryResultList, whether from
-         // failure or from no results, passes through unchanged.
+         // Converts the paged list to an array. A null from GetQueryResultList, which means a
+         // failure, passes through unchanged.
          List<object> itemList = GetQueryResultList(queryString, elementName, elementType, xmlRootName);
 
          if (itemList == null)
@@ -300,8 +303,7 @@ namespace vCloudSDKWrapper {
       /// single object onsuccess</returns>
       private object GetOneQueryResult(string queryString, string elementName, Type elementType, string xmlRootName)
       {
-         // A non-null array is never empty, because GetQueryResultList returns null for zero
-         // items. The Length test is a second guard.
+         // A failure gives null and no results an empty array; both give null here.
          object[] queryResults = GetQueryResultsArray(queryString, elementName, elementType, xmlRootName);
 
          if (queryResults == null || queryResults.Length == 0)
@@ -702,7 +704,7 @@ namespace vCloudSDKWrapper {
          vCloudLogger.debugLow("could not find vCenter [{0}] using name/url queries, searching list", name);
          // fall back to searching entire list for comparable name/url
          vCloudSchema_31.QueryResultVirtualCenterRecordType[] queryResults = null;
-         if(QueryVCenterList(out queryResults))
+         if(QueryVCenterList(out queryResults) && queryResults != null)
          {
             foreach(vCloudSchema_31.QueryResultVirtualCenterRecordType result in queryResults)
             {
@@ -822,10 +824,9 @@ namespace vCloudSDKWrapper {
       }
 
       /// <summary>
-      /// Array overload. It returns true with a null output both when there are no results and when
-      /// a page failed, because GetQueryResultList reports both as null. It returns false only when
-      /// an exception reaches it, so callers must check the output for null even when it returns
-      /// true.
+      /// Array overload. It returns true with a null output when there are no results, and false
+      /// when a page failed or an exception reaches it, so callers must check the output for null
+      /// even when it returns true.
       /// </summary>
       private bool QueryEntityList<T>(string queryString, string elementName, out T[] entityList)
       {
@@ -834,6 +835,8 @@ namespace vCloudSDKWrapper {
          {
             object[] entities = GetQueryResultsArray(queryString, elementName, typeof(T));
             if(entities == null)
+               return false;
+            if(entities.Length == 0)
                return true;
             // Array.ConvertAll casts each boxed item. These casts hold because typeof(T) was
             // passed down as the element type used for deserialization.
@@ -859,10 +862,9 @@ namespace vCloudSDKWrapper {
          {
             List<object> entities = GetQueryResultList(queryString, elementName, typeof(T), rootName);
             if(entities == null)
-               return true;
+               return false;
 
-            // GetQueryResultList never returns an empty list, so this only guards the conversion
-            // below.
+            // No results give true with a null output.
             if(!entities.Any())
                return true;
 
@@ -948,10 +950,9 @@ namespace vCloudSDKWrapper {
       // query the admin storage profile record given the moref and vdcname
       public bool QueryStorageProfileByMoref(string moref, string vdcname, out vCloudSchema_31.QueryResultAdminOrgVdcStorageProfileRecordType storageProfile)
       {
-         // Neither moref nor vdcname is escaped, and no filterEncoded flag is sent, so both values
-         // are used exactly as given.
+         // The moref is used as given; vdcname is escaped and sent with the filterEncoded flag.
          string queryString =
-            String.Format("?type=adminOrgVdcStorageProfile&format=records&filter=(storageProfileMoref=={0};vdcName=={1})", moref, vdcname);
+            String.Format("?type=adminOrgVdcStorageProfile&format=records&filter=(storageProfileMoref=={0};vdcName=={1})&filterEncoded=true", moref, Uri.EscapeDataString(vdcname));
 
          // issue query
          return QueryEntity<vCloudSchema_31.QueryResultAdminOrgVdcStorageProfileRecordType>(queryString, "AdminOrgVdcStorageProfileRecord",
@@ -963,7 +964,7 @@ namespace vCloudSDKWrapper {
       {
          // construct a query
          string queryString =
-            String.Format("?type=adminOrgVdcStorageProfile&format=references&filter=(storageProfileMoref=={0};vdcName=={1})", moref, vdcname);
+            String.Format("?type=adminOrgVdcStorageProfile&format=references&filter=(storageProfileMoref=={0};vdcName=={1})&filterEncoded=true", moref, Uri.EscapeDataString(vdcname));
 
          // issue query
          return QueryEntity<vCloudSchema_31.ReferenceType>(queryString, "AdminOrgVdcStorageProfileReference",
@@ -1023,8 +1024,8 @@ namespace vCloudSDKWrapper {
 
       /// <summary>
       /// Uses the admin vApp type when connected to the system org and the tenant vApp type
-      /// otherwise; the element and root names are the same for both. No results, or a failed page,
-      /// give an empty list. null comes back only when QueryEntityList caught an exception.
+      /// otherwise; the element and root names are the same for both. No results give an empty
+      /// list; null comes back when a page failed or QueryEntityList caught an exception.
       /// </summary>
       private List<vCloudSchema_31.ReferenceType> QueryVappRefs(string queryFilter = "")
       {
@@ -1158,14 +1159,14 @@ namespace vCloudSDKWrapper {
       /// <summary>
       /// Tries a plain metadata match first, then the same query on the SYSTEM metadata domain.
       /// Example: tag 'env' with value 'prod' first sends
-      /// '&amp;fields=metadata:env&amp;filter=(metadata:env==prod)&amp;filterEncoded=true'. Neither
-      /// value is escaped.
+      /// '&amp;fields=metadata:env&amp;filter=(metadata:env==prod)&amp;filterEncoded=true'. The tag
+      /// value is escaped; the tag name is not.
       /// </summary>
       public List<T> QueryVMRecordsByMetadataTag<T>(string tagName, string tagValue) where T : vCloudSchema_31.QueryResultRecordType
       {
          List<T> records = null;
          string filter = "&fields=metadata:{0}&filter=(metadata:{0}=={1})&filterEncoded=true";
-         filter = String.Format(filter, tagName, tagValue);
+         filter = String.Format(filter, tagName, Uri.EscapeDataString(tagValue ?? ""));
          records = QueryVMRecords<T>(filter);
 
          // Both null (failure) and an empty list (no matches) trigger the SYSTEM fallback. Its
@@ -1173,7 +1174,7 @@ namespace vCloudSDKWrapper {
          if(records == null || records.Count() == 0)
          {
             filter = "&fields=metadata@SYSTEM:{0}&filter=(metadata@SYSTEM:{0}=={1})&filterEncoded=true";
-            filter = String.Format(filter, tagName, tagValue);
+            filter = String.Format(filter, tagName, Uri.EscapeDataString(tagValue ?? ""));
             records = QueryVMRecords<T>(filter);
          }
 

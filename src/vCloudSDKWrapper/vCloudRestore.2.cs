@@ -171,7 +171,7 @@ namespace vCloudSDKWrapper
       {
         vCloudLogger.error("Initializing vCloud metadata to default");
         m_vm = new VmType();
-        m_vm.name = m_vdcNameNew;
+        m_vm.name = m_vmNameNew;
         m_vm.needsCustomization = false;
         m_vm.VAppScopedLocalId = "";
         m_guestCustomizations = new GuestCustomizationSectionType();
@@ -264,7 +264,7 @@ namespace vCloudSDKWrapper
         }
 
         // vapp
-        m_vappNameBackup = m_vapp.name;
+        m_vappNameBackup = m_isTemplate ? m_templateApp.name : m_vapp.name;
         //org ven
         m_vdcNameBackup = m_vdc.name;
 
@@ -447,11 +447,9 @@ namespace vCloudSDKWrapper
         vCloudLogger.debug("Loading vCloud object of type [{0}] from [{1}]",
                             t.ToString(), fullLoc);
 
-        XmlReader reader = XmlReader.Create(fullLoc);
-        reader.ReadToDescendant(tagName);
-
-        using (reader)
+        using (XmlReader reader = XmlReader.Create(fullLoc))
         {
+          reader.ReadToDescendant(tagName);
           XmlSerializer xmlSerializer = new XmlSerializer(t);
           entity = (T)xmlSerializer.Deserialize(reader);
           reader.Close();
@@ -589,6 +587,10 @@ namespace vCloudSDKWrapper
                            m_vdcName, m_orgNameNew);
         return false;
       }
+
+      // without a cloud backup no org was loaded - use the org of the vdc
+      if (m_org == null)
+        m_vcloud.GetEntity<OrgType>(vCloudUtils.FindLinkUrlByType(m_vdc.Link, "application/vnd.vmware.vcloud.org+xml"), out m_org);
 
       return true;
     }
@@ -937,7 +939,7 @@ namespace vCloudSDKWrapper
           m_vappNetConfig = vAppNetworkConfigSection;
         }
 
-        if (m_vappNetConfig.NetworkConfig != null)
+        if (vAppNetworkConfigSection != null && vAppNetworkConfigSection.NetworkConfig != null)
         {
           foreach(VAppNetworkConfigurationType networkConfig in vAppNetworkConfigSection.NetworkConfig)
           {
@@ -1312,7 +1314,7 @@ namespace vCloudSDKWrapper
         string errorString;
         if (!m_vcloud.Operation.ImportVMIntoExistingVApp(m_vCenterServer, m_vapp, true, m_vmName, m_vmMoRef,
                                            m_storageProfile, m_vm.Description,
-                                           m_guestCustomizations.ComputerName, m_vm.VAppScopedLocalId, out errorString))
+                                           m_guestCustomizations?.ComputerName ?? "", m_vm.VAppScopedLocalId, out errorString))
         {
           this.m_lastErrorString = errorString;
           vCloudLogger.error("Failed to import VM [{0}] into vApp [{1}]",

@@ -295,7 +295,7 @@ namespace vCloudSDKWrapper
                 // only from Init's parameters.
                 vCloudLogger.error("Initializing vCloud metadata to default");
                 m_vm = new VmType();
-                m_vm.name = m_vdcNameNew;
+                m_vm.name = m_vmNameNew;
                 m_vm.needsCustomization = false;
                 m_vm.VAppScopedLocalId = "";
                 m_guestCustomizations = new GuestCustomizationSectionType();
@@ -621,12 +621,11 @@ namespace vCloudSDKWrapper
 
                 vCloudLogger.debug("Loading vCloud object of type [{0}] from [{1}]", entityType.ToString(), path);
 
-                XmlReader readerXml = XmlReader.Create(path);
-                // ReadToDescendant compares against the element's qualified name, so a tag such as
-                // "ovf:StartupSection" matches only when the file uses that exact prefix.
-                readerXml.ReadToDescendant(tagName);
-                using (readerXml)
+                using (XmlReader readerXml = XmlReader.Create(path))
                 {
+                    // ReadToDescendant compares against the element's qualified name, so a tag such as
+                    // "ovf:StartupSection" matches only when the file uses that exact prefix.
+                    readerXml.ReadToDescendant(tagName);
                     System.Xml.Serialization.XmlSerializer Serializer = new System.Xml.Serialization.XmlSerializer(entityType);
                     entity = (T)Serializer.Deserialize(readerXml);
                     readerXml.Close();
@@ -772,6 +771,10 @@ namespace vCloudSDKWrapper
                 vCloudLogger.debug("Failed to load VCloud Org VDC [{0}] in org [{1}]", m_vdcName, m_orgNameNew);
                 return false;
             }
+
+            // Without a cloud backup no org was loaded; the VDC's org is the one the restore uses.
+            if (m_org == null)
+                m_vcloud.GetEntity<OrgType>(utils.FindLinkUrlByType(m_vdc.Link, "application/vnd.vmware.vcloud.org+xml"), out m_org);
 
             return true;
         }
@@ -1604,7 +1607,7 @@ namespace vCloudSDKWrapper
                 // is blank for out-of-place restores, and vCloud's output text becomes
                 // m_lastErrorString on failure.
                 if (!m_vcloud.Operation.ImportVMIntoExistingVApp(m_vCenterServer, m_vapp, true, m_vmName, m_vmMoRef,
-                                                                 m_storageProfile, m_vm.Description, m_guestCustomizations.ComputerName,
+                                                                 m_storageProfile, m_vm.Description, m_guestCustomizations?.ComputerName ?? "",
                                                                  m_vm.VAppScopedLocalId, out restoreOutput))
                 {
                     m_lastErrorString = restoreOutput;

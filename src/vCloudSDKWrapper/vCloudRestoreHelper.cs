@@ -136,7 +136,7 @@ namespace vCloudSDKWrapper
                 Task recomposeTask = vApp.RecomposeVapp(recomposeVAppParams);
                 // The refetch below happens only after this wait, so the returned vApp reflects
                 // the recompose result.
-                recomposeTask.WaitForTask(2000);
+                recomposeTask.WaitForTask(0);
                 return Vapp.GetVappByReference(vcloudClient, vApp.Reference);
             }
             catch (Exception ex)
@@ -155,7 +155,7 @@ namespace vCloudSDKWrapper
         {
             // Creates an empty template entry, uploads the OVF descriptor, and waits for the
             // server to accept it. It then polls until the template's status reaches 8 and returns
-            // the template, or returns null after any logged exception.
+            // the template, or returns null on a failed status or after any logged exception.
             try
             {
                 UploadVAppTemplateParamsType createVappTemplateParam = new UploadVAppTemplateParamsType();
@@ -177,9 +177,14 @@ namespace vCloudSDKWrapper
                 ovfContents.Close();
 
                 vappTemplate = VappTemplate.GetVappTemplateByReference(vcloudClient, vappTemplate.Reference);
-                // Polls every two seconds; the loop ends only when the server reports status 8.
+                // Polls every two seconds until the server reports status 8, or a failed status.
                 while (vappTemplate.Resource.status != 8)
                 {
+                    if (vappTemplate.Resource.status < 0)
+                    {
+                        vCloudLogger.error("vApp template [{0}] failed with status {1}", vappTemplName, vappTemplate.Resource.status);
+                        return null;
+                    }
                     Thread.Sleep(1000 * 2);
                     vappTemplate = VappTemplate.GetVappTemplateByReference(vcloudClient, vappTemplate.Reference);
                 }
@@ -265,7 +270,7 @@ namespace vCloudSDKWrapper
             // same text.
             VappTemplate vappTemplateNew = UploadVappTemplate(vdc, s, "CVTemplate", "Template to create new VMs from for Pelvevel");
             vCloudLogger.debug("Created VappTemplate CVTemplate");
-            if (AddVappTemplateToCatalog(catalogRef, vappTemplateNew)) return vappTemplateNew;
+            if (vappTemplateNew != null && AddVappTemplateToCatalog(catalogRef, vappTemplateNew)) return vappTemplateNew;
             return null;
         }
 

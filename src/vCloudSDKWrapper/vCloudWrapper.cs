@@ -664,8 +664,8 @@ namespace vCloudSDKWrapper
                     sp.guid = storageProfile.href;
                     sp.moref = storageProfile.storageProfileMoref;
                     // StorageLimitMB is in Megabytes (MB)
-                    sp.i64TotalSizeInBytes = storageProfile.storageLimitMB * 1024;
-                    sp.i64FreeSpaceInBytes = (storageProfile.storageLimitMB - storageProfile.storageUsedMB) * 1024;
+                    sp.i64TotalSizeInBytes = storageProfile.storageLimitMB * 1024 * 1024;
+                    sp.i64FreeSpaceInBytes = (storageProfile.storageLimitMB - storageProfile.storageUsedMB) * 1024 * 1024;
                     sp.isDefault = storageProfile.isDefaultStorageProfile;
                 }
             }
@@ -695,8 +695,8 @@ namespace vCloudSDKWrapper
                     sp.guid = storageProfile.href;
                     sp.moref = storageProfile.storageProfileMoref;
                     // StorageLimitMB is in Megabytes (MB)
-                    sp.i64TotalSizeInBytes = storageProfile.storageLimitMB * 1024;
-                    sp.i64FreeSpaceInBytes = (storageProfile.storageLimitMB - storageProfile.storageUsedMB) * 1024;
+                    sp.i64TotalSizeInBytes = storageProfile.storageLimitMB * 1024 * 1024;
+                    sp.i64FreeSpaceInBytes = (storageProfile.storageLimitMB - storageProfile.storageUsedMB) * 1024 * 1024;
                     sp.isDefault = storageProfile.isDefaultStorageProfile;
                 }
             }
@@ -731,8 +731,8 @@ namespace vCloudSDKWrapper
                             sp.guid = storageProfile.href;
                             sp.moref = storageProfile.storageProfileMoref;
                             // StorageLimitMB is in Megabytes (MB)
-                            sp.i64TotalSizeInBytes = storageProfile.storageLimitMB * 1024;
-                            sp.i64FreeSpaceInBytes = (storageProfile.storageLimitMB - storageProfile.storageUsedMB) * 1024;
+                            sp.i64TotalSizeInBytes = storageProfile.storageLimitMB * 1024 * 1024;
+                            sp.i64FreeSpaceInBytes = (storageProfile.storageLimitMB - storageProfile.storageUsedMB) * 1024 * 1024;
                             sp.isDefault = storageProfile.isDefaultStorageProfile;
                             storageProfileList.Add(sp);
                         }

@@ -43,7 +43,7 @@ namespace vCloudSchema_31 {
             }
         }
 
-        public string catalogPublishedUrl {
+        public string CatalogPublishedUrl {
             get {
                 return this.catalogPublishedUrlField;
             }

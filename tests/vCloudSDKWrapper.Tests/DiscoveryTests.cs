@@ -47,8 +47,9 @@ namespace vCloudSDKWrapper.Tests
     public class DiscoveryTests
     {
         readonly vCloudWrapper m_wrapper;
+        readonly SeedServer m_seed;
 
-        public DiscoveryTests(SeedServer seed) => m_wrapper = StandIn.Login(seed.Server);
+        public DiscoveryTests(SeedServer seed) => m_wrapper = StandIn.Login((m_seed = seed).Server);
 
         static string[] Names(List<SVMInfoLib> vms) => vms.Select(v => v.name).OrderBy(n => n).ToArray();
 
@@ -87,11 +88,23 @@ namespace vCloudSDKWrapper.Tests
         }
 
         [Fact]
+        public void AVAppUserWhoCannotReadAdminRecordsGetsNoBlankVms()
+        {
+            var wrapper = new vCloudWrapper();
+            Assert.True(wrapper.Login(m_seed.Server.Address, "jdoe@Tenant1", "JdoePass!"));
+            Assert.All(wrapper.GetVMStructListForWildCard("web*", EFilterTypeLib.FilterVMName), vm => Assert.NotEmpty(vm.name ?? ""));
+        }
+
+        [Fact]
         public void VmsByMetadataTag()
         {
             Assert.Equal(new[] { "web01", "web02" }, Names(m_wrapper.GetVMInfoListForMetadataTag("role", "frontend", 0, 0)));
             Assert.Equal(new[] { "db01" }, Names(m_wrapper.GetVMInfoListForMetadataTag("tier", "db", 0, 0)));
             Assert.Null(m_wrapper.GetVMInfoListForMetadataTag("", "", 0, 0));
+
+            using vCloudServer.StandInServer server = StandIn.StartCopy(seed =>
+                seed.Descendants("Metadata").Single(m => (string)m.Attribute("key") == "tier").SetAttributeValue("value", "db;primary,1"));
+            Assert.Equal(new[] { "db01" }, Names(StandIn.Login(server).GetVMInfoListForMetadataTag("tier", "db;primary,1", 0, 0)));
         }
 
         [Fact]
@@ -108,6 +121,7 @@ namespace vCloudSDKWrapper.Tests
             m_wrapper.GetVMRecordByNameFromVapp("db01", "db-vapp", "t1-vdc", out var record);
             Assert.True(m_wrapper.GetVMInfoForVM("db01", record.href, "db-vapp", out SVMInfoLib byHref));
             Assert.Equal(byId, byHref);
+            Assert.False(m_wrapper.GetVMInfoForVM("gone", "00000000-0000-0000-0000-000000000000", "db-vapp", out _));
         }
     }
 

@@ -23,6 +23,16 @@ namespace vCloudSDKWrapper.Tests
         }
 
         [Fact]
+        public void AListFailsWhenTheServerDoesNotAnswer()
+        {
+            vCloudServer.StandInServer server = StandIn.StartCopy();
+            vCloudWrapper wrapper = StandIn.Login(server);
+            server.Dispose();
+            var vdcs = new List<string>();
+            Assert.False(wrapper.GetVdcListInOrg("Tenant1", ref vdcs));
+        }
+
+        [Fact]
         public void VappsOfAVdcLeaveOutExpiredOnes()
         {
             var vapps = new List<string>();
@@ -61,8 +71,8 @@ namespace vCloudSDKWrapper.Tests
             SStorageProfileInfoLib gold = profiles.Single(p => p.name == "Gold");
             Assert.True(gold.isDefault);
             Assert.Equal("aa6d5a82-1c88-45da-85d3-3d74b91a5bad", gold.moref);
-            Assert.Equal(204800L * 1024, gold.i64TotalSizeInBytes);
-            Assert.Equal((204800L - 40960) * 1024, gold.i64FreeSpaceInBytes);
+            Assert.Equal(204800L * 1024 * 1024, gold.i64TotalSizeInBytes);
+            Assert.Equal((204800L - 40960) * 1024 * 1024, gold.i64FreeSpaceInBytes);
             Assert.False(profiles.Single(p => p.name == "Silver").isDefault);
 
             Assert.True(m_wrapper.GetStorageProfileInfo(gold.guid, out SStorageProfileInfoLib byHref));
@@ -70,7 +80,7 @@ namespace vCloudSDKWrapper.Tests
 
             // The same moref in two VDCs: the VDC picks the profile.
             Assert.True(m_wrapper.GetStorageProfileInfoByMoref(gold.moref, "t2-vdc", out SStorageProfileInfoLib byMoref));
-            Assert.Equal(102400L * 1024, byMoref.i64TotalSizeInBytes);
+            Assert.Equal(102400L * 1024 * 1024, byMoref.i64TotalSizeInBytes);
             Assert.False(m_wrapper.GetStorageProfileInfoByMoref("no-such-moref", "t1-vdc", out _));
         }
 

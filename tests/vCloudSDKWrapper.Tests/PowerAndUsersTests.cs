@@ -88,12 +88,17 @@ namespace vCloudSDKWrapper.Tests
         }
 
         [Fact]
-        public void SamlUserKeepsItsName()
+        public void SamlUserAndGroupKeepTheirNames()
         {
             using var server = StandIn.StartCopy(seed =>
-                seed.Descendants("Access").First(a => (string)a.Attribute("subject") == "asmith@idp.example.test").SetAttributeValue("level", "FullControl"));
+            {
+                foreach (XElement access in seed.Descendants("Access").Where(a => ((string)a.Attribute("subject")).Contains("@") || (string)a.Attribute("subject") == "t1-operators"))
+                    access.SetAttributeValue("level", "FullControl");
+            });
             Assert.True(StandIn.Login(server).GetUsersForVM(StandIn.VCenter, "web01", "vm-101", out List<SVCloudUserLib> users));
             Assert.Equal(EVCloudGrpNUsrType.SAML, users.Single(u => u.name == "asmith@idp.example.test").userType);
+            SVCloudUserLib group = users.Single(u => u.name == "t1-operators");
+            Assert.Equal((EVCloudGrpNUsrType.SAML, true), (group.userType, group.group));
         }
 
         [Fact]

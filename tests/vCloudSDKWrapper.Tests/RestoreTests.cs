@@ -102,6 +102,21 @@ namespace vCloudSDKWrapper.Tests
         }
 
         [Fact]
+        public void ABackupWithoutGuestCustomizationIsStillImported()
+        {
+            string backup = Backup(m_seed, "web01", "vm-101");
+            string file = Path.Combine(backup, "vCloudVM.xml"), xml = File.ReadAllText(file);
+            int start = xml.IndexOf("<GuestCustomizationSection"), end = xml.IndexOf("</GuestCustomizationSection>") + "</GuestCustomizationSection>".Length;
+            File.WriteAllText(file, xml.Remove(start, end - start));
+            using StandInServer server = StandIn.StartCopy(seed => Seeded(seed, "VcenterVm", "vm-201").SetAttributeValue("name", "web01-copy"));
+            vCloudWrapper wrapper = StandIn.Login(server);
+
+            Assert.True(wrapper.RestoreVM(StandIn.VCenter, "web01-copy", "vm-201", backup, false, "Tenant1", "t1-vdc", "web-vapp-2",
+                "", "", false, out string newMoref, true, ""));
+            Assert.Equal("vm-201", newMoref);
+        }
+
+        [Fact]
         public void VmThatVCloudManagesIsMovedByRecomposeIntoAnotherOrgsVApp()
         {
             string backup = Backup(m_seed, "web02", "vm-102");
@@ -163,13 +178,14 @@ namespace vCloudSDKWrapper.Tests
             using StandInServer server = StandIn.StartCopy();
             vCloudWrapper wrapper = StandIn.Login(server);
 
+            // db-vapp has only t1-net-prod: t1-net-dev is added to it from the VDC's org.
             Assert.True(wrapper.RestoreVM(StandIn.VCenter, "db01-copy", "vm-202", "", false, "Tenant1", "t1-vdc", "db-vapp",
-                "0=t1-net-prod", "", false, out string newMoref, false, ""));
+                "0=t1-net-dev", "", false, out string newMoref, false, ""));
 
             Assert.Equal("vm-202", newMoref);
             string after = Directory.CreateTempSubdirectory("backup-").FullName;
             Assert.True(wrapper.BackupVM(StandIn.VCenter, "db01-copy", "vm-202", after, out _, out _, out string vapp, out string nics, out _));
-            Assert.Equal(("db-vapp", "0=t1-net-prod"), (vapp, nics));
+            Assert.Equal(("db-vapp", "0=t1-net-dev"), (vapp, nics));
         }
 
         [Fact]
