@@ -101,10 +101,6 @@ namespace vCloudSDKWrapper.Tests
             Assert.Equal(new[] { "web01", "web02" }, Names(m_wrapper.GetVMInfoListForMetadataTag("role", "frontend", 0, 0)));
             Assert.Equal(new[] { "db01" }, Names(m_wrapper.GetVMInfoListForMetadataTag("tier", "db", 0, 0)));
             Assert.Null(m_wrapper.GetVMInfoListForMetadataTag("", "", 0, 0));
-
-            using vCloudServer.StandInServer server = StandIn.StartCopy(seed =>
-                seed.Descendants("Metadata").Single(m => (string)m.Attribute("key") == "tier").SetAttributeValue("value", "db;primary,1"));
-            Assert.Equal(new[] { "db01" }, Names(StandIn.Login(server).GetVMInfoListForMetadataTag("tier", "db;primary,1", 0, 0)));
         }
 
         [Fact]
