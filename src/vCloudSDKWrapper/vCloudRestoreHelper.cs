@@ -64,23 +64,23 @@ namespace vCloudSDKWrapper
                 composeVappParams.deploy = false;
 
                 // The loop runs exactly once, so the request carries a single sourced item.
-                List<SourcedCompositionItemParamType> li = new List<SourcedCompositionItemParamType>();
+                List<SourcedCompositionItemParamType> sourcedItems = new List<SourcedCompositionItemParamType>();
                 for (int i = 0; i < 1; i++)
                 {
-                    ReferenceType vAppRef = new ReferenceType();
-                    vAppRef.name = VMName;
+                    ReferenceType sourceRef = new ReferenceType();
+                    sourceRef.name = VMName;
                     // Only the href is taken from VMRef; the reference is given VMName, and
                     // DeleteAndCreateVM later finds the new VM by that name.
-                    vAppRef.href = VMRef.href;
+                    sourceRef.href = VMRef.href;
 
-                    SourcedCompositionItemParamType sitem2 = new SourcedCompositionItemParamType();
-                    sitem2.Source = vAppRef;
+                    SourcedCompositionItemParamType sourcedItem = new SourcedCompositionItemParamType();
+                    sourcedItem.Source = sourceRef;
 
                     // Add it to the list
-                    li.Add(sitem2);
+                    sourcedItems.Add(sourcedItem);
 
                 }
-                composeVappParams.SourcedItem = li.ToArray();
+                composeVappParams.SourcedItem = sourcedItems.ToArray();
 
                 //Create the Vapp from VApp Template
                 Vapp vApp = vdc.ComposeVapp(composeVappParams);
@@ -178,7 +178,7 @@ namespace vCloudSDKWrapper
 
                 vappTemplate = VappTemplate.GetVappTemplateByReference(vcloudClient, vappTemplate.Reference);
                 // Polls every two seconds until the server reports status 8, or a failed status.
-                while (vappTemplate.Resource.status != 8)
+                while (vappTemplate.Resource.status != vCloudWrapper.VCLOUD_STATUS_POWERED_OFF)
                 {
                     if (vappTemplate.Resource.status < 0)
                     {
@@ -262,13 +262,13 @@ namespace vCloudSDKWrapper
 
             // The embedded descriptor becomes a seekable MemoryStream so that UploadVappTemplate
             // can read its Length.
-            byte[] b = Encoding.UTF8.GetBytes(blankVmXML);
-            Stream s = new MemoryStream(b);
+            byte[] ovfBytes = Encoding.UTF8.GetBytes(blankVmXML);
+            Stream ovfStream = new MemoryStream(ovfBytes);
 
             // The name is a fixed literal, not vappTemplateName. The lookup above still finds it
             // later only because DeleteAndCreateVM passes restoreTemplateName, which holds the
             // same text.
-            VappTemplate vappTemplateNew = UploadVappTemplate(vdc, s, "CVTemplate", "Template to create new VMs from for Pelvevel");
+            VappTemplate vappTemplateNew = UploadVappTemplate(vdc, ovfStream, "CVTemplate", "Template to create new VMs from for Pelvevel");
             vCloudLogger.debug("Created VappTemplate CVTemplate");
             if (vappTemplateNew != null && AddVappTemplateToCatalog(catalogRef, vappTemplateNew)) return vappTemplateNew;
             return null;
@@ -277,13 +277,13 @@ namespace vCloudSDKWrapper
         /// <summary>
         /// Builds the creation payload with only the name set; no server call is made here.
         /// </summary>
-        private static AdminCatalogType GetCatalog(string catalogName)
+        private static AdminCatalogType CreateCatalogParams(string catalogName)
         {
             try
             {
-                AdminCatalogType vcp = new AdminCatalogType();
-                vcp.name = catalogName;
-                return vcp;
+                AdminCatalogType catalogParams = new AdminCatalogType();
+                catalogParams.name = catalogName;
+                return catalogParams;
             }
             catch (Exception ex)
             {
@@ -296,17 +296,17 @@ namespace vCloudSDKWrapper
         /// Wraps the first task in the catalog's in-progress list, or returns null when the list is
         /// absent. Any exception is rethrown as a VCloudException that keeps only the message.
         /// </summary>
-        public Task ReturnTask(AdminCatalog adminCatalog)
+        public Task GetFirstTask(AdminCatalog adminCatalog)
         {
             try
             {
-                TasksInProgressType tip = adminCatalog.Resource.Tasks;
-                if (tip != null)
+                TasksInProgressType tasksInProgress = adminCatalog.Resource.Tasks;
+                if (tasksInProgress != null)
                 {
-                    TaskType[] ttlist = tip.Task;
-                    foreach (TaskType tt in ttlist)
+                    TaskType[] tasks = tasksInProgress.Task;
+                    foreach (TaskType task in tasks)
                     {
-                        return new Task(vcloudClient, tt);
+                        return new Task(vcloudClient, task);
                     }
                 }
                 return null;
@@ -359,10 +359,10 @@ namespace vCloudSDKWrapper
 
                 AdminOrganization adminOrg = AdminOrganization.GetAdminOrgByReference(vcloudClient, adminOrgRef);
 
-                AdminCatalog adminCatalog = adminOrg.CreateCatalog(GetCatalog(catalogName));
+                AdminCatalog adminCatalog = adminOrg.CreateCatalog(CreateCatalogParams(catalogName));
                 // Creation may still be running, so its first task is awaited when one is
                 // reported.
-                Task t = ReturnTask(adminCatalog);
+                Task t = GetFirstTask(adminCatalog);
                 if (t != null) t.WaitForTask(2000);
 
                 catalogRef = new ReferenceType();
@@ -407,14 +407,14 @@ namespace vCloudSDKWrapper
         public bool DeleteAndCreateVM(Organization org, Vdc vdc, Vapp vApp, string vmName, ref VM vm)
         {
             // The catalog must come first because a newly uploaded template is added to it.
-            ReferenceType cref = FindOrCreateCatalog(org, restoreCatalogName);
-            if (cref == null)
+            ReferenceType catalogRef = FindOrCreateCatalog(org, restoreCatalogName);
+            if (catalogRef == null)
             {
                 lastErrorString = "Unable to find the required catalog " + restoreCatalogName;
                 return false;
             }
 
-            VappTemplate vappTemplate = FindOrCreateVappTemplate(org, vdc, cref, restoreTemplateName);
+            VappTemplate vappTemplate = FindOrCreateVappTemplate(org, vdc, catalogRef, restoreTemplateName);
             if (vappTemplate == null)
             {
                 lastErrorString = "Unable to find a template " + restoreTemplateName + " to create VMs from";
@@ -501,8 +501,7 @@ namespace vCloudSDKWrapper
                 }
             }
             // vm is deleted and empty one added
-            bool rval = DeleteAndCreateVM(org, vdc, vApp, vmName, ref vm);
-            return rval;
+            return DeleteAndCreateVM(org, vdc, vApp, vmName, ref vm);
         }
 
         /// <summary>
