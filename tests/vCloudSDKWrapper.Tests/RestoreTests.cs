@@ -12,10 +12,10 @@ namespace vCloudSDKWrapper.Tests
     // read back through the wrapper, mostly by backing the restored VM up again.
     public class RestoreTests : IClassFixture<SeedServer>
     {
-        const string Guid = "(12345678-1234-1234-1234-123456789abc)";
-        readonly vCloudWrapper m_seed;
+        const string VCenterGuidSuffix = "(12345678-1234-1234-1234-123456789abc)";
+        readonly vCloudWrapper m_seedWrapper;
 
-        public RestoreTests(SeedServer seed) => m_seed = StandIn.Login(seed.Server);
+        public RestoreTests(SeedServer seed) => m_seedWrapper = StandIn.Login(seed.Server);
 
         static string Backup(vCloudWrapper wrapper, string vmName, string moref)
         {
@@ -42,7 +42,7 @@ namespace vCloudSDKWrapper.Tests
         [Fact]
         public void InPlaceImportsTheVmIntoItsVAppAndPutsItsSettingsBack()
         {
-            string backup = Backup(m_seed, "web01", "vm-101");
+            string backup = Backup(m_seedWrapper, "web01", "vm-101");
             using StandInServer server = StandIn.StartCopy(seed =>
             {
                 Seeded(seed, "Vm", "web01").Remove();
@@ -79,7 +79,7 @@ namespace vCloudSDKWrapper.Tests
         [Fact]
         public void OutOfPlaceCreatesTheVAppWithTheSavedSettingsAndMapsTheNics()
         {
-            string backup = Backup(m_seed, "web01", "vm-101");
+            string backup = Backup(m_seedWrapper, "web01", "vm-101");
             using StandInServer server = StandIn.StartCopy(seed => Seeded(seed, "VcenterVm", "vm-201").SetAttributeValue("name", "web01-copy"));
             vCloudWrapper wrapper = StandIn.Login(server);
 
@@ -104,7 +104,7 @@ namespace vCloudSDKWrapper.Tests
         [Fact]
         public void ABackupWithoutGuestCustomizationIsStillImported()
         {
-            string backup = Backup(m_seed, "web01", "vm-101");
+            string backup = Backup(m_seedWrapper, "web01", "vm-101");
             string file = Path.Combine(backup, "vCloudVM.xml"), xml = File.ReadAllText(file);
             int start = xml.IndexOf("<GuestCustomizationSection"), end = xml.IndexOf("</GuestCustomizationSection>") + "</GuestCustomizationSection>".Length;
             File.WriteAllText(file, xml.Remove(start, end - start));
@@ -119,7 +119,7 @@ namespace vCloudSDKWrapper.Tests
         [Fact]
         public void VmThatVCloudManagesIsMovedByRecomposeIntoAnotherOrgsVApp()
         {
-            string backup = Backup(m_seed, "web02", "vm-102");
+            string backup = Backup(m_seedWrapper, "web02", "vm-102");
             using StandInServer server = StandIn.StartCopy();
             vCloudWrapper wrapper = StandIn.Login(server);
 
@@ -136,11 +136,11 @@ namespace vCloudSDKWrapper.Tests
         [Fact]
         public void VmNameWithTheVCenterGuidSuffixFindsTheVmStillInItsVApp()
         {
-            string backup = Backup(m_seed, "web02", "vm-102");
+            string backup = Backup(m_seedWrapper, "web02", "vm-102");
             using StandInServer server = StandIn.StartCopy();
             vCloudWrapper wrapper = StandIn.Login(server);
 
-            Assert.True(wrapper.RestoreVM(StandIn.VCenter, "web02 " + Guid, "vm-102", backup, true, "", "", "", "", "", false,
+            Assert.True(wrapper.RestoreVM(StandIn.VCenter, "web02 " + VCenterGuidSuffix, "vm-102", backup, true, "", "", "", "", "", false,
                 out string newMoref, true, ""));
 
             Assert.Equal("vm-102", newMoref);
@@ -150,7 +150,7 @@ namespace vCloudSDKWrapper.Tests
         [Fact]
         public void TemplateIsImportedAsANewTemplateIntoItsCatalogButNotIntoAnExistingOne()
         {
-            string backup = Backup(m_seed, "centos7-base", "vm-105");
+            string backup = Backup(m_seedWrapper, "centos7-base", "vm-105");
             using StandInServer server = StandIn.StartCopy(seed =>
             {
                 Seeded(seed, "VAppTemplate", "centos7-tmpl").Remove();
@@ -191,15 +191,15 @@ namespace vCloudSDKWrapper.Tests
         [Fact]
         public void FailureGivesFalseAndTheReasonTheCodeSets()
         {
-            string backup = Backup(m_seed, "web01", "vm-101");
+            string backup = Backup(m_seedWrapper, "web01", "vm-101");
 
-            Assert.False(m_seed.RestoreVM(StandIn.VCenter, "web01", "vm-101", backup, false, "Tenant1", "no-such-vdc", "web-vapp",
+            Assert.False(m_seedWrapper.RestoreVM(StandIn.VCenter, "web01", "vm-101", backup, false, "Tenant1", "no-such-vdc", "web-vapp",
                 "", "", false, out _, true, ""));
-            Assert.Equal("Failed to load vCloud metadata from backup", m_seed.getLastErrorString());
+            Assert.Equal("Failed to load vCloud metadata from backup", m_seedWrapper.getLastErrorString());
 
-            Assert.False(m_seed.RestoreVM(StandIn.VCenter, "gone", "vm-999", backup, true, "", "", "", "", "", false, out string newMoref, true, ""));
+            Assert.False(m_seedWrapper.RestoreVM(StandIn.VCenter, "gone", "vm-999", backup, true, "", "", "", "", "", false, out string newMoref, true, ""));
             Assert.Equal("", newMoref);
-            Assert.Equal("The VM with moref vm-999 could not be found in vCenter \"vcenter1\".", m_seed.getLastErrorString());
+            Assert.Equal("The VM with moref vm-999 could not be found in vCenter \"vcenter1\".", m_seedWrapper.getLastErrorString());
         }
     }
 }
