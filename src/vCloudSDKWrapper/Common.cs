@@ -15,8 +15,8 @@ namespace vCloudSDKWrapper
          type = GetInventoryType( _reference.type );
          if ( type == EInventoryTypeLib.VM )
          {
-            string[] m = Regex.Split( _reference.href, "vApp/vm-" );
-            href = m[1];
+            string[] hrefParts = Regex.Split( _reference.href, "vApp/vm-" );
+            href = hrefParts[1];
          }
          else
             href = _reference.href;
@@ -818,7 +818,7 @@ namespace vCloudSDKWrapper
 
       public void WaitForUnresolvedVApp( ref vCloudSchema_31.VAppType vApp )
       {
-         while ( vApp.status == 0 /* vCloudEntityStatus.UNRESLVED */ )
+         while ( vApp.status == (int)EVMStatusLib.VM_STATUS_UNRESOLVED )
 		   {
              System.Threading.Thread.Sleep( 2000 );
 
@@ -828,7 +828,7 @@ namespace vCloudSDKWrapper
 
       public void WaitForUnresolvedVAppTemplate( ref vCloudSchema_31.VAppTemplateType vAppTemplate )
       {
-         while ( vAppTemplate.status == 0 /* vCloudEntityStatus.UNRESLVED */)
+         while ( vAppTemplate.status == (int)EVMStatusLib.VM_STATUS_UNRESOLVED )
          {
             System.Threading.Thread.Sleep( 2000 );
 

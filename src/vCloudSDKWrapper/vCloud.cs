@@ -318,12 +318,12 @@ namespace vCloudSDKWrapper
         public bool GetAdminVdc(QueryResultAdminVdcRecordType vdcRecord, out AdminVdcType returnVdc)
         {
             // Get the Vdc.
-            bool succcess = GetEntity<AdminVdcType>(vdcRecord.href, out returnVdc);
+            bool success = GetEntity<AdminVdcType>(vdcRecord.href, out returnVdc);
 
             // If we cannot get this vDC, because we don't have admin permissions
             // Then create a generic admin vDc so that we can ignore the failures and 
             // incorrectly parsed items.
-            if (!succcess)
+            if (!success)
             {
                 VdcType vDc;
                 if (!GetEntity<VdcType>(vdcRecord.href, out vDc))
@@ -350,10 +350,10 @@ namespace vCloudSDKWrapper
             try
             {
                 // Get the vCenter Hosting the templates.
-                string HostListUrl = m_utils.FindLinkUrlByType(vCenterServer.Link, vCloudLinkTypes.ADMIN_VM_REF_LIST);
-                if (HostListUrl == "")
+                string vmRefListUrl = m_utils.FindLinkUrlByType(vCenterServer.Link, vCloudLinkTypes.ADMIN_VM_REF_LIST);
+                if (vmRefListUrl == "")
                     return false;
-                string baseHostListUrl = HostListUrl;
+                string baseVmRefListUrl = vmRefListUrl;
 
                 bool fAnotherPage = false;
                 List<VmObjectRefType> lall_vm_objects = new List<VmObjectRefType>();
@@ -361,7 +361,7 @@ namespace vCloudSDKWrapper
                 do // while (fAnotherPage)
                 {
                     // Get the list of entities in the vCenter Server
-                    HttpResponseMessage reply = m_connection.GetUrl(HostListUrl);
+                    HttpResponseMessage reply = m_connection.GetUrl(vmRefListUrl);
                     if (reply == null)
                         return false;
 
@@ -379,7 +379,7 @@ namespace vCloudSDKWrapper
                         if (vcloudVmObjectRefsList.page < vcloudVmObjectRefsList.numberOfPages)
                         {
                             fAnotherPage = true;
-                            HostListUrl = String.Format("{0}?page={1}", baseHostListUrl, vcloudVmObjectRefsList.page + 1);
+                            vmRefListUrl = String.Format("{0}?page={1}", baseVmRefListUrl, vcloudVmObjectRefsList.page + 1);
                         }
                         else
                         {
@@ -410,8 +410,8 @@ namespace vCloudSDKWrapper
 
             try
             {
-                string HostListUrl = m_utils.FindLinkUrlByType(vCenterServer.Link, vCloudLinkTypes.ADMIN_VM_REF_LIST);
-                if (HostListUrl == "")
+                string vmRefListUrl = m_utils.FindLinkUrlByType(vCenterServer.Link, vCloudLinkTypes.ADMIN_VM_REF_LIST);
+                if (vmRefListUrl == "")
                     return false;
 
                 // all VMs

@@ -49,15 +49,15 @@ namespace vCloudSDKWrapper
 
         public bool Init(ref vCloud vcloud, string vmRef, string backupPath)
         {
-            QueryResultAdminVMRecordType q;
-            if (!vcloud.Query.QueryAdminVMByID(vmRef, out q))
+            QueryResultAdminVMRecordType vmRecord;
+            if (!vcloud.Query.QueryAdminVMByID(vmRef, out vmRecord))
             {
                 vCloudLogger.error("Could not find VM {0} in vCloud", vmRef);
                 return false;
             }
 
-            m_vmRecord = q;
-            vmMoref = q.moref;
+            m_vmRecord = vmRecord;
+            vmMoref = vmRecord.moref;
 
             Init(ref vcloud, backupPath);
             return true;

@@ -76,10 +76,10 @@ namespace vCloudSDKWrapper
                 // This client sends every later GET, PUT, POST and DELETE.
                 m_httpClient = new Microsoft.Http.HttpClient(m_baseUrl);
 
-                SupportedVersionsType SupportedApiVersion = null;
+                SupportedVersionsType supportedVersions = null;
                 // The version list is fetched before any credentials are sent, so this request
                 // carries no Authorization header.
-                if (!GetObj<SupportedVersionsType>(REST_API_VERSIONS, out SupportedApiVersion))
+                if (!GetObj<SupportedVersionsType>(REST_API_VERSIONS, out supportedVersions))
                 {
                     vCloudLogger.debug("Failed to get vCloud API version to use");
                     return false;
@@ -87,11 +87,11 @@ namespace vCloudSDKWrapper
 
                 // Loop through the list of supported api versions, pick the most agreeable version
                 bool foundApi31 = false;
-                bool foundApi51 = false;
+                bool foundApi90 = false;
                 bool foundApi55 = false;
                 // Each flag is set independently, so the order in which the server lists its
                 // versions does not matter.
-                foreach (VersionInfoType verInfo in SupportedApiVersion.VersionInfo)
+                foreach (VersionInfoType verInfo in supportedVersions.VersionInfo)
                 {
                     if (verInfo.Version == "31.0")
                     {
@@ -101,7 +101,7 @@ namespace vCloudSDKWrapper
                     if (verInfo.Version == "9.0")
                     {
                         // Use 'Version 9'
-                        foundApi51 = true;                        
+                        foundApi90 = true;                        
                     }
                     if (verInfo.Version == "5.5")
                     {
@@ -112,7 +112,7 @@ namespace vCloudSDKWrapper
 
                 // Picks the highest known version that was found: a server listing "5.5" and "9.0"
                 // gets "9.0", and one listing none of the three gets "1.5".
-                string vCloudApiVersion = foundApi31 ? "31.0" : foundApi51 ? "9.0" : foundApi55 ? "5.5" : "1.5";
+                string vCloudApiVersion = foundApi31 ? "31.0" : foundApi90 ? "9.0" : foundApi55 ? "5.5" : "1.5";
 
                 vCloudLogger.debug("vCloud API version to use {0}", vCloudApiVersion);
                 string authorization = null;
@@ -647,7 +647,7 @@ namespace vCloudSDKWrapper
         {
             // Stores each checked certificate under the lower-cased request address, then applies
             // the same accept rule as ValidateRemoteCertificate.
-            vCloudLogger.debugLvl(2, "Verifying {0}", certificate.ToString());
+            vCloudLogger.debugLvl(vCloudLogger.LOG_LOW, "Verifying {0}", certificate.ToString());
             if (sender is HttpWebRequest)
             {
                 var request = sender as HttpWebRequest;

@@ -441,25 +441,24 @@ namespace vCloudSDKWrapper
                     var extensionAny = extension.Any;
                     foreach (XmlElement extensionAnyItem in extensionAny ?? Enumerable.Empty<XmlElement>())
                     {
-                        foreach (XmlNode adapters in extensionAnyItem?.ChildNodes)
+                        foreach (XmlNode adapterNode in extensionAnyItem?.ChildNodes)
                         {
-                            var vmextVimObjectTypeNode = adapters["vmext:VimObjectType"];
+                            var vmextVimObjectTypeNode = adapterNode["vmext:VimObjectType"];
                             if (vmextVimObjectTypeNode == null)
                                 continue;
-                            string vimObjectTypeVal = vmextVimObjectTypeNode.InnerText;
 
-                            if (adapters["vmext:VimObjectType"].InnerText == "VIRTUAL_MACHINE")
+                            if (adapterNode["vmext:VimObjectType"].InnerText == "VIRTUAL_MACHINE")
                             {
-                                sVMInfo.moref = adapters["vmext:MoRef"].InnerText;
+                                sVMInfo.moref = adapterNode["vmext:MoRef"].InnerText;
                             }
 
-                            if (adapters["vmext:VimObjectType"].InnerText == "HOST")
+                            if (adapterNode["vmext:VimObjectType"].InnerText == "HOST")
                             {
                                 // Address of an object(vCloud) that gives Url of a vimServerType.
                                 // NOTE: This is different than the vCloud API End Point.
                                 string vimServerRefHref;
 
-                                vimServerRefHref = adapters["vmext:VimServerRef"].Attributes["href"].Value;
+                                vimServerRefHref = adapterNode["vmext:VimServerRef"].Attributes["href"].Value;
 
                                 vCloudSchema_31.VimServerType vimServerInfo;
                                 m_vCloud.GetEntity<vCloudSchema_31.VimServerType>(vimServerRefHref, out vimServerInfo);

@@ -103,9 +103,9 @@ namespace vCloudSDKWrapper
             return null;            
          }
       }
-      private string GetKeyToSerializerMap(Type resultTypeName, string elementName, Type elementType, string elementField, string rootName)
+      private string GetKeyToSerializerMap(Type resultType, string elementName, Type elementType, string elementField, string rootName)
       {
-         List<string> keyParts = new List<string> { resultTypeName.ToString(), elementName, elementType.ToString(), elementField, rootName };
+         List<string> keyParts = new List<string> { resultType.ToString(), elementName, elementType.ToString(), elementField, rootName };
          return string.Join(@"+", keyParts);
       }
 
@@ -665,9 +665,9 @@ namespace vCloudSDKWrapper
       {
           string queryParams = @"?type=organization" + @"&format=references";
 
-          List<vCloudSchema_31.ReferenceType> vAppRefList;
-          if (QueryEntityList(queryParams + queryFilter, "OrgReference", out vAppRefList, "OrgReferences"))
-              return vAppRefList ?? new List<vCloudSchema_31.ReferenceType>();
+          List<vCloudSchema_31.ReferenceType> orgRefList;
+          if (QueryEntityList(queryParams + queryFilter, "OrgReference", out orgRefList, "OrgReferences"))
+              return orgRefList ?? new List<vCloudSchema_31.ReferenceType>();
 
           return null;
       }

@@ -119,17 +119,17 @@ namespace vCloudSDKWrapper {
                // directive, the derived class will get serialized as it's base class
                if(!String.IsNullOrEmpty(rootName))
                {
-                  XmlAttributes xmlRootAttribute = new XmlAttributes();
+                  XmlAttributes xmlRootAttributes = new XmlAttributes();
                   XmlRootAttribute xmlRoot = new XmlRootAttribute(rootName);
                   // The root element is matched only in this namespace. A document whose root lies
                   // in another namespace fails to deserialize and ends in the catch below.
                   xmlRoot.Namespace = "http://www.vmware.com/vcloud/v1.5";
-                  xmlRootAttribute.XmlRoot = xmlRoot;
+                  xmlRootAttributes.XmlRoot = xmlRoot;
                   // Applied to the container type T. For example, rootName 'VAppReferences' lets a
                   // ReferencesType be read from a document whose root element is VAppReferences.
                   // With an empty rootName no root override is added and the type's own mapping
                   // applies.
-                  xmlAttributeOverrides.Add(typeof(T), xmlRootAttribute);
+                  xmlAttributeOverrides.Add(typeof(T), xmlRootAttributes);
                }
 
                XmlAttributes xmlAttributes = new XmlAttributes();
@@ -144,21 +144,21 @@ namespace vCloudSDKWrapper {
                xmlAttributeOverrides.Add(typeof(T), elementField, xmlAttributes);
                // try to use the cached serializer to avoid error and memory leak
                string serializerKey = GetKeyToSerializerMap(typeof(T), elementName, elementType, elementField, rootName);
-               XmlSerializer results = null;
+               XmlSerializer serializer = null;
                // The presence check must come before Add, because Dictionary.Add throws on a
                // duplicate key.
                if(!m_queryResultSerializersMap.Keys.Contains(serializerKey))
                {
-                  results = new XmlSerializer(typeof(T), xmlAttributeOverrides);
-                  m_queryResultSerializersMap.Add(serializerKey, results);
+                  serializer = new XmlSerializer(typeof(T), xmlAttributeOverrides);
+                  m_queryResultSerializersMap.Add(serializerKey, serializer);
                }
                else
                {
-                  results = m_queryResultSerializersMap[serializerKey];
+                  serializer = m_queryResultSerializersMap[serializerKey];
                }
 
                // get the result page and return it
-               T resultPage = (T)httpResponse.Content.ReadAsXmlSerializable(results);
+               T resultPage = (T)httpResponse.Content.ReadAsXmlSerializable(serializer);
 
                // The using block disposes the response only after deserialization has read its
                // content.
@@ -179,13 +179,13 @@ namespace vCloudSDKWrapper {
       /// and root name. An empty rootName leaves an empty last part, so record queries without a
       /// root produce keys ending in '+'.
       /// </summary>
-      private string GetKeyToSerializerMap(Type resultTypeName, string elementName, Type elementType, string elementField, string rootName)
+      private string GetKeyToSerializerMap(Type resultType, string elementName, Type elementType, string elementField, string rootName)
       {
          // Type names come from Type.ToString, which includes the namespace, so same-named types
          // in different namespaces get different keys.
          List<string> keyItems = new List<string>()
          {
-            resultTypeName.ToString(),
+            resultType.ToString(),
             elementName,
             elementType.ToString(),
             elementField,
@@ -1240,19 +1240,19 @@ namespace vCloudSDKWrapper {
          string queryString = (m_connection.IsConnectedToSytemOrg ? "?type=adminVApp" : "?type=vApp") + "&format=records";
          if(m_connection.IsConnectedToSytemOrg)
          {
-            List<vCloudSchema_31.QueryResultAdminVAppRecordType> vms;
+            List<vCloudSchema_31.QueryResultAdminVAppRecordType> vApps;
             if(QueryEntityList<vCloudSchema_31.QueryResultAdminVAppRecordType>(
                   queryString + queryFilter,
-                  "AdminVAppRecord", out vms))
-               records = vms != null ? vms.Cast<T>().ToList() : new List<T>();
+                  "AdminVAppRecord", out vApps))
+               records = vApps != null ? vApps.Cast<T>().ToList() : new List<T>();
          }
          else
          {
-            List<vCloudSchema_31.QueryResultVAppRecordType> vms;
+            List<vCloudSchema_31.QueryResultVAppRecordType> vApps;
             if(QueryEntityList<vCloudSchema_31.QueryResultVAppRecordType>(
                   queryString + queryFilter, "VAppRecord",
-                  out vms))
-               records = vms != null ? vms.Cast<T>().ToList() : new List<T>();
+                  out vApps))
+               records = vApps != null ? vApps.Cast<T>().ToList() : new List<T>();
          }
 
          return records;

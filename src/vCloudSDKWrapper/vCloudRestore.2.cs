@@ -740,11 +740,11 @@ namespace vCloudSDKWrapper
           // Check for NIC associated to skip it on restore
           try
           {
-            string fromBackupName = m_nicInfoMap[networks[i].NetworkConnectionIndex];
+            string vmNetworkName = m_nicInfoMap[networks[i].NetworkConnectionIndex];
 
-            if (!string.IsNullOrEmpty(fromBackupName))
+            if (!string.IsNullOrEmpty(vmNetworkName))
             {
-              networks[i].network = fromBackupName;
+              networks[i].network = vmNetworkName;
 
               //
               // Anything thats loaded from vm backup contains connection as false

@@ -1190,7 +1190,7 @@ namespace vCloudSDKWrapper
                             {
                                 vCloudLogger.debug("Organization VDC network [{0}] is not attached to the vapp [{1}]", vmNetworkName, m_vapp.name);
 
-                                vCloudUtils vCloudUtils = new vCloudUtils();
+                                vCloudUtils utils = new vCloudUtils();
 
                                 VAppNetworkConfigurationType vAppNetwork = new VAppNetworkConfigurationType();
                                 // The new vApp network takes the org network's configuration and
@@ -1199,7 +1199,7 @@ namespace vCloudSDKWrapper
                                 vAppNetwork.Configuration = orgNetwork.Configuration;
                                 vAppNetwork.Configuration.ParentNetwork = new ReferenceType();
                                 vAppNetwork.Configuration.ParentNetwork.name = orgNetwork.name;
-                                vAppNetwork.Configuration.ParentNetwork.id = vCloudUtils.parseURNforId(orgNetwork.id);
+                                vAppNetwork.Configuration.ParentNetwork.id = utils.parseURNforId(orgNetwork.id);
                                 vAppNetwork.Configuration.ParentNetwork.href = orgNetwork.href;
                                 vAppNetwork.networkName = vmNetworkName;
                                 vmVAppNetworks.Add(vAppNetwork);

@@ -842,9 +842,9 @@ namespace vCloudSDKWrapper
 
                 if (aNetworkList != null)
                 {
-                    foreach (QueryResultAdminVAppNetworkRecordType orgNetwork in aNetworkList)
+                    foreach (QueryResultAdminVAppNetworkRecordType vappNetwork in aNetworkList)
                     {
-                        allNetworks.Add(orgNetwork.name);
+                        allNetworks.Add(vappNetwork.name);
                     }
                 }
             }
@@ -946,11 +946,11 @@ namespace vCloudSDKWrapper
                 m_inventory = new vCloudInventory(ref m_vCloud);
             }
 
-            List<SInventoryLib> rmChildrenInv = new List<SInventoryLib>();
+            List<SInventoryLib> children = new List<SInventoryLib>();
 
             // Get the vcList children
-            if (m_inventory.Browse(strPath, BrowseNode, ref rmChildrenInv))
-                return (rmChildrenInv);
+            if (m_inventory.Browse(strPath, BrowseNode, ref children))
+                return (children);
 
             return (null);
         }
