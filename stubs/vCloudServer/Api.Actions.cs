@@ -63,16 +63,16 @@ namespace vCloudServer
         XElement OptionalBody(XName expected) => string.IsNullOrWhiteSpace(req.Body) ? null : Body(expected);
 
         /// <summary>A child element by its local name (the root's name and namespace are checked by Body).</summary>
-        static XElement C(XElement parent, string localName) =>
+        static XElement ChildElement(XElement parent, string localName) =>
             parent?.Elements().FirstOrDefault(e => e.Name.LocalName == localName);
 
-        static IEnumerable<XElement> Cs(XElement parent, string localName) =>
+        static IEnumerable<XElement> ChildElements(XElement parent, string localName) =>
             parent == null ? Enumerable.Empty<XElement>() : parent.Elements().Where(e => e.Name.LocalName == localName);
 
         /// <summary>The trimmed text of a child element; null when it is absent or empty.</summary>
-        static string T(XElement parent, string localName)
+        static string ChildText(XElement parent, string localName)
         {
-            string text = C(parent, localName)?.Value.Trim();
+            string text = ChildElement(parent, localName)?.Value.Trim();
             return string.IsNullOrEmpty(text) ? null : text;
         }
 
@@ -127,7 +127,7 @@ namespace vCloudServer
         XElement UndeployVm(XElement vm)
         {
             XElement body = OptionalBody(v + "UndeployVAppParams");
-            string action = T(body, "UndeployPowerAction") ?? "powerOff";
+            string action = ChildText(body, "UndeployPowerAction") ?? "powerOff";
             if (!Inventory.Flag(vm, "deployed"))
                 throw ApiError.BadRequest("The requested operation could not be executed since VM \"" + Inventory.Name(vm) + "\" is not deployed.");
             Undeploy(vm, action);
@@ -181,7 +181,7 @@ namespace vCloudServer
         XElement UndeployVApp(XElement vapp)
         {
             XElement body = OptionalBody(v + "UndeployVAppParams");
-            string action = T(body, "UndeployPowerAction") ?? "powerOff";
+            string action = ChildText(body, "UndeployPowerAction") ?? "powerOff";
             var vms = vapp.Elements("Vm").Where(vm => Inventory.Flag(vm, "deployed")).ToList();
             if (vms.Count == 0)
                 throw ApiError.BadRequest("The requested operation could not be executed since vApp \"" + Inventory.Name(vapp) + "\" is not deployed.");
@@ -244,7 +244,7 @@ namespace vCloudServer
         /// <summary>The next free moref for a VM that the vCenter creates (a copy).</summary>
         string NewMoref()
         {
-            int max = inv.Root.Descendants().Select(e => Inventory.A(e, "moref"))
+            int max = inv.Root.Descendants().Select(e => Inventory.Attr(e, "moref"))
                 .Where(m => m != null && m.StartsWith("vm-"))
                 .Select(m => int.TryParse(m.Substring(3), out int n) ? n : 0)
                 .DefaultIfEmpty(0).Max();
@@ -253,7 +253,7 @@ namespace vCloudServer
 
         string NewMac()
         {
-            var used = new HashSet<string>(inv.Root.Descendants("Nic").Select(n => Inventory.A(n, "mac")), StringComparer.OrdinalIgnoreCase);
+            var used = new HashSet<string>(inv.Root.Descendants("Nic").Select(n => Inventory.Attr(n, "mac")), StringComparer.OrdinalIgnoreCase);
             string mac;
             do
                 mac = string.Format("00:50:56:{0:x2}:{1:x2}:{2:x2}", Random.Shared.Next(256), Random.Shared.Next(256), Random.Shared.Next(256));
@@ -269,25 +269,25 @@ namespace vCloudServer
             var vm = new XElement("Vm",
                 new XAttribute("id", Inventory.NewId()),
                 new XAttribute("name", name),
-                new XAttribute("moref", move ? Inventory.A(vcVm, "moref") : NewMoref()),
+                new XAttribute("moref", move ? Inventory.Attr(vcVm, "moref") : NewMoref()),
                 new XAttribute("status", on ? 4 : 8),
                 new XAttribute("deployed", on ? "true" : "false"),
                 new XAttribute("description", description ?? ""),
-                new XAttribute("guestOs", Inventory.A(vcVm, "guestOs", "Other (64-bit)")),
-                new XAttribute("osType", Inventory.A(vcVm, "osType", "otherGuest64")),
-                new XAttribute("cpus", Inventory.A(vcVm, "cpus", "1")),
-                new XAttribute("memoryMB", Inventory.A(vcVm, "memoryMB", "1024")),
-                new XAttribute("hardwareVersion", Inventory.A(vcVm, "hardwareVersion", "14")),
-                new XAttribute("host", Inventory.A(vcVm, "host", "")),
-                new XAttribute("datastore", Inventory.A(vcVm, "datastore", "")),
+                new XAttribute("guestOs", Inventory.Attr(vcVm, "guestOs", "Other (64-bit)")),
+                new XAttribute("osType", Inventory.Attr(vcVm, "osType", "otherGuest64")),
+                new XAttribute("cpus", Inventory.Attr(vcVm, "cpus", "1")),
+                new XAttribute("memoryMB", Inventory.Attr(vcVm, "memoryMB", "1024")),
+                new XAttribute("hardwareVersion", Inventory.Attr(vcVm, "hardwareVersion", "14")),
+                new XAttribute("host", Inventory.Attr(vcVm, "host", "")),
+                new XAttribute("datastore", Inventory.Attr(vcVm, "datastore", "")),
                 new XAttribute("storageProfile", Inventory.Name(profile ?? DefaultProfile(vdc))),
                 new XAttribute("computerName", computerName ?? ComputerNameFrom(name)),
                 new XAttribute("scopedLocalId", scopedLocalId ?? name + "-" + Inventory.NewId().Substring(0, 4)),
                 new XAttribute("created", Inventory.Now()),
                 vcVm.Elements("Nic").Select(n => new XElement("Nic",
-                    new XAttribute("index", Inventory.A(n, "index")),
+                    new XAttribute("index", Inventory.Attr(n, "index")),
                     new XAttribute("network", "none"),
-                    new XAttribute("mac", move ? Inventory.A(n, "mac") : NewMac()),
+                    new XAttribute("mac", move ? Inventory.Attr(n, "mac") : NewMac()),
                     new XAttribute("mode", "NONE"),
                     new XAttribute("connected", "false"))));
             if (move)
@@ -310,7 +310,7 @@ namespace vCloudServer
         /// </summary>
         string FindImportable(XElement vc, XElement vdc, string moref, out XElement vcVm)
         {
-            vcVm = vc.Elements("VcenterVm").FirstOrDefault(x => Same(Inventory.A(x, "moref"), moref));
+            vcVm = vc.Elements("VcenterVm").FirstOrDefault(x => Same(Inventory.Attr(x, "moref"), moref));
             if (inv.VimServerOfVdc(vdc) != vc)
                 return "VDC \"" + Inventory.Name(vdc) + "\" is not backed by vCenter \"" + Inventory.Name(vc) + "\".";
             if (vcVm != null)
@@ -324,11 +324,11 @@ namespace vCloudServer
         {
             XElement body = Body(v + "ComposeVAppParams");
             string name = (string)body.Attribute("name") ?? throw ApiError.BadRequest("Bad request: the vApp name is missing");
-            XElement vapp = NewVApp("VApp", vdc, name, T(body, "Description"));
-            XElement networks = C(C(body, "InstantiationParams"), "NetworkConfigSection");
+            XElement vapp = NewVApp("VApp", vdc, name, ChildText(body, "Description"));
+            XElement networks = ChildElement(ChildElement(body, "InstantiationParams"), "NetworkConfigSection");
             if (networks != null)
                 SetVAppNetworks(vapp, networks);
-            foreach (XElement item in Cs(body, "SourcedItem"))
+            foreach (XElement item in ChildElements(body, "SourcedItem"))
             {
                 string error = AddSourcedItem(vapp, item);
                 if (error != null)
@@ -344,7 +344,7 @@ namespace vCloudServer
         {
             XElement body = Body(v + "RecomposeVAppParams");
             string description = "Updating Virtual Application " + Describe(vapp);
-            foreach (XElement item in Cs(body, "DeleteItem"))
+            foreach (XElement item in ChildElements(body, "DeleteItem"))
             {
                 XElement vm = Resolve((string)item.Attribute("href"), "Vm", "VM");
                 if (vm.Parent != vapp)
@@ -353,7 +353,7 @@ namespace vCloudServer
                     return Failed(vapp, "vappRecompose", description, "BAD_REQUEST", "The requested operation could not be executed since VM \"" + Inventory.Name(vm) + "\" is deployed.");
                 vm.Remove();
             }
-            foreach (XElement item in Cs(body, "SourcedItem"))
+            foreach (XElement item in ChildElements(body, "SourcedItem"))
             {
                 string error = AddSourcedItem(vapp, item);
                 if (error != null)
@@ -368,7 +368,7 @@ namespace vCloudServer
         /// </summary>
         string AddSourcedItem(XElement vapp, XElement item)
         {
-            XElement source = C(item, "Source");
+            XElement source = ChildElement(item, "Source");
             XElement vm = Resolve((string)source?.Attribute("href"), "Vm", "source VM");
             XElement vdc = Inventory.VdcOf(vapp);
             string name = (string)source.Attribute("name") ?? Inventory.Name(vm);
@@ -376,8 +376,8 @@ namespace vCloudServer
                 return "A VM with the name \"" + name + "\" already exists in vApp \"" + Inventory.Name(vapp) + "\".";
             if (inv.VimServerOfVm(vm) != inv.VimServerOfVdc(vdc))
                 return "VM \"" + Inventory.Name(vm) + "\" is in another vCenter than VDC \"" + Inventory.Name(vdc) + "\".";
-            XElement profile = ResolveStorageProfile(vdc, C(item, "StorageProfile"))
-                ?? Inventory.StorageProfile(vdc, Inventory.A(vm, "storageProfile")) ?? DefaultProfile(vdc);
+            XElement profile = ResolveStorageProfile(vdc, ChildElement(item, "StorageProfile"))
+                ?? Inventory.StorageProfile(vdc, Inventory.Attr(vm, "storageProfile")) ?? DefaultProfile(vdc);
             bool move = Bool((string)item.Attribute("sourceDelete"), false) && !Inventory.IsTemplateVm(vm);
             if (move)
             {
@@ -409,15 +409,15 @@ namespace vCloudServer
             RequireSystem();
             XElement body = Body(vmext + "ImportVmAsVAppParams");
             string name = (string)body.Attribute("name") ?? throw ApiError.BadRequest("Bad request: the vApp name is missing");
-            XElement vdc = Resolve((string)C(body, "Vdc")?.Attribute("href"), "Vdc", "VDC");
-            string moref = T(body, "VmMoRef") ?? throw ApiError.BadRequest("Bad request: VmMoRef is missing");
+            XElement vdc = Resolve((string)ChildElement(body, "Vdc")?.Attribute("href"), "Vdc", "VDC");
+            string moref = ChildText(body, "VmMoRef") ?? throw ApiError.BadRequest("Bad request: VmMoRef is missing");
             string problem = FindImportable(vc, vdc, moref, out XElement vcVm);
             if (problem != null)
                 throw ApiError.BadRequest(problem);
-            XElement profile = ResolveStorageProfile(vdc, C(body, "VdcStorageProfile"));
-            XElement vapp = NewVApp("VApp", vdc, name, T(body, "Description"));
-            vapp.Add(NewVmFromVcenter(vcVm, T(body, "VmName") ?? Inventory.Name(vcVm), Bool((string)body.Attribute("sourceMove"), false),
-                vdc, profile, T(body, "Description"), T(body, "ComputerName"), T(body, "VAppScopedLocalId")));
+            XElement profile = ResolveStorageProfile(vdc, ChildElement(body, "VdcStorageProfile"));
+            XElement vapp = NewVApp("VApp", vdc, name, ChildText(body, "Description"));
+            vapp.Add(NewVmFromVcenter(vcVm, ChildText(body, "VmName") ?? Inventory.Name(vcVm), Bool((string)body.Attribute("sourceMove"), false),
+                vdc, profile, ChildText(body, "Description"), ChildText(body, "ComputerName"), ChildText(body, "VAppScopedLocalId")));
             return VAppDoc(vapp);
         }
 
@@ -425,20 +425,20 @@ namespace vCloudServer
         {
             RequireSystem();
             XElement body = Body(vmext + "ImportVmIntoExistingVAppParams");
-            XElement vapp = Resolve((string)C(body, "VApp")?.Attribute("href"), "VApp", "vApp");
+            XElement vapp = Resolve((string)ChildElement(body, "VApp")?.Attribute("href"), "VApp", "vApp");
             XElement vdc = Inventory.VdcOf(vapp);
-            string moref = T(body, "VmMoRef") ?? throw ApiError.BadRequest("Bad request: VmMoRef is missing");
-            XElement profile = ResolveStorageProfile(vdc, C(body, "VdcStorageProfile"));
+            string moref = ChildText(body, "VmMoRef") ?? throw ApiError.BadRequest("Bad request: VmMoRef is missing");
+            XElement profile = ResolveStorageProfile(vdc, ChildElement(body, "VdcStorageProfile"));
             string description = "Importing Virtual Machine " + moref + " into Virtual Application " + Describe(vapp);
             string problem = FindImportable(vc, vdc, moref, out XElement vcVm);
             if (problem != null)
                 return Failed(vapp, "vdcImportVmIntoExistingVApp", description, "BAD_REQUEST", problem);
-            string name = T(body, "VmName") ?? Inventory.Name(vcVm);
+            string name = ChildText(body, "VmName") ?? Inventory.Name(vcVm);
             if (vapp.Elements("Vm").Any(x => Same(Inventory.Name(x), name)))
                 return Failed(vapp, "vdcImportVmIntoExistingVApp", description, "DUPLICATE_NAME",
                     "A VM with the name \"" + name + "\" already exists in vApp \"" + Inventory.Name(vapp) + "\".");
             vapp.Add(NewVmFromVcenter(vcVm, name, Bool((string)body.Attribute("sourceMove"), false), vdc, profile,
-                T(body, "VmDescription") ?? T(body, "Description"), T(body, "ComputerName"), T(body, "VAppScopedLocalId")));
+                ChildText(body, "VmDescription") ?? ChildText(body, "Description"), ChildText(body, "ComputerName"), ChildText(body, "VAppScopedLocalId")));
             return Done(vapp, "vdcImportVmIntoExistingVApp", description);
         }
 
@@ -447,9 +447,9 @@ namespace vCloudServer
             RequireSystem();
             XElement body = Body(vmext + "ImportVmAsVAppTemplateParams");
             string name = (string)body.Attribute("name") ?? throw ApiError.BadRequest("Bad request: the vApp template name is missing");
-            XElement vdc = Resolve((string)C(body, "Vdc")?.Attribute("href"), "Vdc", "VDC");
-            string moref = T(body, "VmMoRef") ?? throw ApiError.BadRequest("Bad request: VmMoRef is missing");
-            XElement catalog = C(body, "Catalog") == null ? null : Resolve((string)C(body, "Catalog").Attribute("href"), "Catalog", "catalog");
+            XElement vdc = Resolve((string)ChildElement(body, "Vdc")?.Attribute("href"), "Vdc", "VDC");
+            string moref = ChildText(body, "VmMoRef") ?? throw ApiError.BadRequest("Bad request: VmMoRef is missing");
+            XElement catalog = ChildElement(body, "Catalog") == null ? null : Resolve((string)ChildElement(body, "Catalog").Attribute("href"), "Catalog", "catalog");
             if (catalog != null && Inventory.OrgOf(catalog) != Inventory.OrgOf(vdc))
                 throw ApiError.BadRequest("Bad request: catalog \"" + Inventory.Name(catalog) + "\" is not in the org of VDC \"" + Inventory.Name(vdc) + "\"");
             if (catalog != null && Inventory.Child(catalog, "CatalogItem", name) != null)
@@ -457,10 +457,10 @@ namespace vCloudServer
             string problem = FindImportable(vc, vdc, moref, out XElement vcVm);
             if (problem != null)
                 throw ApiError.BadRequest(problem);
-            XElement profile = ResolveStorageProfile(vdc, C(body, "VdcStorageProfile"));
-            XElement template = NewVApp("VAppTemplate", vdc, name, T(body, "Description"));
-            XElement vm = NewVmFromVcenter(vcVm, T(body, "VmName") ?? Inventory.Name(vcVm), Bool((string)body.Attribute("sourceMove"), false),
-                vdc, profile, T(body, "Description"), T(body, "ComputerName"), T(body, "VAppScopedLocalId"));
+            XElement profile = ResolveStorageProfile(vdc, ChildElement(body, "VdcStorageProfile"));
+            XElement template = NewVApp("VAppTemplate", vdc, name, ChildText(body, "Description"));
+            XElement vm = NewVmFromVcenter(vcVm, ChildText(body, "VmName") ?? Inventory.Name(vcVm), Bool((string)body.Attribute("sourceMove"), false),
+                vdc, profile, ChildText(body, "Description"), ChildText(body, "ComputerName"), ChildText(body, "VAppScopedLocalId"));
             vm.SetAttributeValue("status", 8);
             vm.SetAttributeValue("deployed", "false");
             template.Add(vm);
@@ -478,8 +478,8 @@ namespace vCloudServer
         XElement PutLease(XElement vapp)
         {
             XElement body = Body(v + "LeaseSettingsSection");
-            int deployment = LeaseSeconds(T(body, "DeploymentLeaseInSeconds"), Inventory.Int(vapp, "deploymentLeaseSeconds"));
-            int storage = LeaseSeconds(T(body, "StorageLeaseInSeconds"), Inventory.Int(vapp, "storageLeaseSeconds"));
+            int deployment = LeaseSeconds(ChildText(body, "DeploymentLeaseInSeconds"), Inventory.Int(vapp, "deploymentLeaseSeconds"));
+            int storage = LeaseSeconds(ChildText(body, "StorageLeaseInSeconds"), Inventory.Int(vapp, "storageLeaseSeconds"));
             vapp.SetAttributeValue("deploymentLeaseSeconds", deployment);
             vapp.SetAttributeValue("storageLeaseSeconds", storage);
             vapp.SetAttributeValue("deploymentLeaseExpiration",
@@ -510,11 +510,11 @@ namespace vCloudServer
         {
             XElement org = Inventory.OrgOf(vapp);
             var networks = new List<XElement>();
-            foreach (XElement config in Cs(section, "NetworkConfig"))
+            foreach (XElement config in ChildElements(section, "NetworkConfig"))
             {
                 string name = (string)config.Attribute("networkName") ?? throw ApiError.BadRequest("Bad request: a NetworkConfig has no networkName");
-                XElement configuration = C(config, "Configuration");
-                XElement parentRef = C(configuration, "ParentNetwork");
+                XElement configuration = ChildElement(config, "Configuration");
+                XElement parentRef = ChildElement(configuration, "ParentNetwork");
                 XElement parent = null;
                 if (parentRef != null)
                 {
@@ -528,25 +528,25 @@ namespace vCloudServer
                     new XAttribute("id", Inventory.Id(existing) ?? Inventory.NewId()),
                     new XAttribute("name", name),
                     parent == null ? null : new XAttribute("parent", Inventory.Name(parent)),
-                    new XAttribute("fenceMode", T(configuration, "FenceMode") ?? (parent == null ? "isolated" : "bridged")),
-                    T(config, "Description") == null ? null : new XAttribute("description", T(config, "Description")));
-                XElement scope = C(C(configuration, "IpScopes"), "IpScope");
-                if (scope != null && (parent == null || !Bool(T(scope, "IsInherited"), false)))
+                    new XAttribute("fenceMode", ChildText(configuration, "FenceMode") ?? (parent == null ? "isolated" : "bridged")),
+                    ChildText(config, "Description") == null ? null : new XAttribute("description", ChildText(config, "Description")));
+                XElement scope = ChildElement(ChildElement(configuration, "IpScopes"), "IpScope");
+                if (scope != null && (parent == null || !Bool(ChildText(scope, "IsInherited"), false)))
                 {
-                    net.SetAttributeValue("gateway", T(scope, "Gateway"));
-                    net.SetAttributeValue("netmask", T(scope, "Netmask"));
-                    net.SetAttributeValue("dns1", T(scope, "Dns1"));
-                    net.SetAttributeValue("dns2", T(scope, "Dns2"));
-                    net.SetAttributeValue("dnsSuffix", T(scope, "DnsSuffix"));
-                    XElement range = C(C(scope, "IpRanges"), "IpRange");
+                    net.SetAttributeValue("gateway", ChildText(scope, "Gateway"));
+                    net.SetAttributeValue("netmask", ChildText(scope, "Netmask"));
+                    net.SetAttributeValue("dns1", ChildText(scope, "Dns1"));
+                    net.SetAttributeValue("dns2", ChildText(scope, "Dns2"));
+                    net.SetAttributeValue("dnsSuffix", ChildText(scope, "DnsSuffix"));
+                    XElement range = ChildElement(ChildElement(scope, "IpRanges"), "IpRange");
                     if (range != null)
-                        net.SetAttributeValue("ipRange", T(range, "StartAddress") + "-" + T(range, "EndAddress"));
+                        net.SetAttributeValue("ipRange", ChildText(range, "StartAddress") + "-" + ChildText(range, "EndAddress"));
                 }
                 networks.Add(net);
             }
             foreach (XElement nic in vapp.Elements("Vm").Elements("Nic"))
             {
-                string used = Inventory.A(nic, "network", "none");
+                string used = Inventory.Attr(nic, "network", "none");
                 if (used != "none" && !networks.Any(n => Same(Inventory.Name(n), used)))
                     throw ApiError.BadRequest("Bad request: vApp network \"" + used + "\" is in use by VM \"" + Inventory.Name(nic.Parent) + "\" and cannot be removed");
             }
@@ -574,7 +574,7 @@ namespace vCloudServer
         XElement PutOwner(XElement vapp)
         {
             XElement body = Body(v + "Owner");
-            XElement user = Resolve((string)C(body, "User")?.Attribute("href"), "User", "user");
+            XElement user = Resolve((string)ChildElement(body, "User")?.Attribute("href"), "User", "user");
             if (Inventory.OrgOf(user) != Inventory.OrgOf(vapp))
                 throw ApiError.BadRequest("Bad request: user \"" + Inventory.Name(user) + "\" is not a member of org \"" + Inventory.Name(Inventory.OrgOf(vapp)) + "\"");
             vapp.SetAttributeValue("owner", Inventory.Name(user));
@@ -589,18 +589,18 @@ namespace vCloudServer
             XElement body = Body(v + "NetworkConnectionSection");
             XElement vapp = vm.Parent;
             var nics = new List<XElement>();
-            foreach (XElement connection in Cs(body, "NetworkConnection"))
+            foreach (XElement connection in ChildElements(body, "NetworkConnection"))
             {
                 string network = (string)connection.Attribute("network") ?? "none";
-                string indexText = T(connection, "NetworkConnectionIndex") ?? throw ApiError.BadRequest("Bad request: a NetworkConnection has no NetworkConnectionIndex");
+                string indexText = ChildText(connection, "NetworkConnectionIndex") ?? throw ApiError.BadRequest("Bad request: a NetworkConnection has no NetworkConnectionIndex");
                 int index = int.Parse(indexText, CultureInfo.InvariantCulture);
                 if (nics.Any(n => Inventory.Int(n, "index") == index))
                     throw ApiError.BadRequest("Bad request: NIC " + index + " is given twice");
                 if (!Same(network, "none") && !vapp.Elements("VAppNetwork").Any(n => Same(Inventory.Name(n), network)))
                     throw ApiError.BadRequest("Bad request: NIC " + index + " of VM \"" + Inventory.Name(vm) + "\" refers to network \"" + network
                         + "\", which is not a network of vApp \"" + Inventory.Name(vapp) + "\"");
-                string mode = T(connection, "IpAddressAllocationMode") ?? "POOL";
-                string ip = T(connection, "IpAddress");
+                string mode = ChildText(connection, "IpAddressAllocationMode") ?? "POOL";
+                string ip = ChildText(connection, "IpAddress");
                 if (mode == "MANUAL" && ip == null)
                     throw ApiError.BadRequest("Bad request: NIC " + index + " has the MANUAL IP mode but no IpAddress");
                 if (mode == "POOL" && !Same(network, "none"))
@@ -618,20 +618,20 @@ namespace vCloudServer
                     new XAttribute("index", index),
                     new XAttribute("network", network),
                     ip == null ? null : new XAttribute("ip", ip),
-                    new XAttribute("mac", T(connection, "MACAddress") ?? Inventory.A(old, "mac") ?? NewMac()),
+                    new XAttribute("mac", ChildText(connection, "MACAddress") ?? Inventory.Attr(old, "mac") ?? NewMac()),
                     new XAttribute("mode", mode),
-                    new XAttribute("connected", Bool(T(connection, "IsConnected"), true) && !Same(network, "none") ? "true" : "false")));
+                    new XAttribute("connected", Bool(ChildText(connection, "IsConnected"), true) && !Same(network, "none") ? "true" : "false")));
             }
-            string primary = T(body, "PrimaryNetworkConnectionIndex");
+            string primary = ChildText(body, "PrimaryNetworkConnectionIndex");
             vm.Elements("Nic").Remove();
             vm.Add(nics);
-            vm.SetAttributeValue("primaryNic", nics.Any(n => Inventory.A(n, "index") == primary) ? primary : null);
+            vm.SetAttributeValue("primaryNic", nics.Any(n => Inventory.Attr(n, "index") == primary) ? primary : null);
             return Done(vm, "vappUpdateVm", "Updating Virtual Machine " + Describe(vm));
         }
 
         static bool InPool(XElement vappNetwork, string ip)
         {
-            string range = Inventory.A(NetworkSettings(vappNetwork), "ipRange");
+            string range = Inventory.Attr(NetworkSettings(vappNetwork), "ipRange");
             if (range == null || !IPAddress.TryParse(ip, out IPAddress address))
                 return false;
             uint Number(IPAddress a) => (uint)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(a.GetAddressBytes(), 0));
@@ -642,10 +642,10 @@ namespace vCloudServer
         /// <summary>The first address of the network's pool that no NIC uses.</summary>
         string FreeAddress(XElement vappNetwork)
         {
-            string range = Inventory.A(NetworkSettings(vappNetwork), "ipRange");
+            string range = Inventory.Attr(NetworkSettings(vappNetwork), "ipRange");
             if (range == null)
                 return null;
-            var used = new HashSet<string>(inv.Root.Descendants("Nic").Select(n => Inventory.A(n, "ip")).Where(ip => ip != null));
+            var used = new HashSet<string>(inv.Root.Descendants("Nic").Select(n => Inventory.Attr(n, "ip")).Where(ip => ip != null));
             byte[] start = IPAddress.Parse(range.Split('-')[0]).GetAddressBytes(), end = IPAddress.Parse(range.Split('-')[1]).GetAddressBytes();
             for (int last = start[3]; last <= end[3]; last++)
             {
@@ -659,12 +659,12 @@ namespace vCloudServer
         XElement PutGuestCustomization(XElement vm)
         {
             XElement body = Body(v + "GuestCustomizationSection");
-            string computerName = T(body, "ComputerName");
+            string computerName = ChildText(body, "ComputerName");
             if (computerName != null && !Regex.IsMatch(computerName, "^(?![0-9]+$)[A-Za-z0-9-]{1,63}$"))
                 throw ApiError.BadRequest("Bad request: \"" + computerName + "\" is not a valid computer name");
-            vm.SetAttributeValue("customizationEnabled", Bool(T(body, "Enabled"), false) ? "true" : "false");
-            vm.SetAttributeValue("changeSid", Bool(T(body, "ChangeSid"), false) ? "true" : "false");
-            vm.SetAttributeValue("adminPasswordEnabled", Bool(T(body, "AdminPasswordEnabled"), true) ? "true" : "false");
+            vm.SetAttributeValue("customizationEnabled", Bool(ChildText(body, "Enabled"), false) ? "true" : "false");
+            vm.SetAttributeValue("changeSid", Bool(ChildText(body, "ChangeSid"), false) ? "true" : "false");
+            vm.SetAttributeValue("adminPasswordEnabled", Bool(ChildText(body, "AdminPasswordEnabled"), true) ? "true" : "false");
             if (computerName != null)
                 vm.SetAttributeValue("computerName", computerName);
             return Done(vm, "vappUpdateVm", "Updating Virtual Machine " + Describe(vm));
@@ -688,8 +688,8 @@ namespace vCloudServer
         XElement MergeMetadata(XElement entity)
         {
             XElement body = Body(v + "Metadata");
-            foreach (XElement entry in Cs(body, "MetadataEntry"))
-                SetMetadata(entity, T(entry, "Key") ?? throw ApiError.BadRequest("Bad request: a MetadataEntry has no Key"), entry);
+            foreach (XElement entry in ChildElements(body, "MetadataEntry"))
+                SetMetadata(entity, ChildText(entry, "Key") ?? throw ApiError.BadRequest("Bad request: a MetadataEntry has no Key"), entry);
             return Done(entity, "metadataUpdate", "Updating metadata of " + Describe(entity));
         }
 
@@ -702,18 +702,18 @@ namespace vCloudServer
         /// <summary>Sets one entry from a MetadataEntry or MetadataValue: its Domain and its TypedValue (or old Value).</summary>
         void SetMetadata(XElement entity, string key, XElement source)
         {
-            XElement domainElement = C(source, "Domain");
+            XElement domainElement = ChildElement(source, "Domain");
             string domain = domainElement?.Value.Trim() is string d && d.Length > 0 ? d.ToUpperInvariant() : "GENERAL";
             if (domain != "GENERAL" && domain != "SYSTEM")
                 throw ApiError.BadRequest("Bad request: unknown metadata domain \"" + domain + "\"");
             if (domain == "SYSTEM" && !session.IsSystem)
                 throw ApiError.Forbidden("metadata in the SYSTEM domain");
-            XElement typed = C(source, "TypedValue");
-            string value = typed != null ? T(typed, "Value") : T(source, "Value");
+            XElement typed = ChildElement(source, "TypedValue");
+            string value = typed != null ? ChildText(typed, "Value") : ChildText(source, "Value");
             if (value == null)
                 throw ApiError.BadRequest("Bad request: metadata entry \"" + key + "\" has no value");
             string type = ((string)typed?.Attribute(xsi + "type") ?? "MetadataStringValue").Split(':').Last();
-            entity.Elements("Metadata").Where(m => Inventory.A(m, "key") == key).Remove();
+            entity.Elements("Metadata").Where(m => Inventory.Attr(m, "key") == key).Remove();
             entity.Add(new XElement("Metadata",
                 new XAttribute("key", key),
                 new XAttribute("value", value),
@@ -724,7 +724,7 @@ namespace vCloudServer
 
         XElement DeleteMetadataValue(XElement entity, string key)
         {
-            XElement entry = entity.Elements("Metadata").FirstOrDefault(m => Inventory.A(m, "key") == key)
+            XElement entry = entity.Elements("Metadata").FirstOrDefault(m => Inventory.Attr(m, "key") == key)
                 ?? throw ApiError.Forbidden("metadata entry " + key);
             entry.Remove();
             return Done(entity, "metadataDelete", "Deleting metadata of " + Describe(entity));
@@ -735,18 +735,18 @@ namespace vCloudServer
         {
             XElement body = Body(v + "ControlAccessParams");
             XElement org = Inventory.OrgOf(entity);
-            bool everyone = Bool(T(body, "IsSharedToEveryone") ?? throw ApiError.BadRequest("Bad request: IsSharedToEveryone is missing"), false);
-            string everyoneLevel = T(body, "EveryoneAccessLevel");
+            bool everyone = Bool(ChildText(body, "IsSharedToEveryone") ?? throw ApiError.BadRequest("Bad request: IsSharedToEveryone is missing"), false);
+            string everyoneLevel = ChildText(body, "EveryoneAccessLevel");
             if (everyone && !AccessLevels.Contains(everyoneLevel))
                 throw ApiError.BadRequest("Bad request: \"" + everyoneLevel + "\" is not an access level");
             var access = new List<XElement>();
-            foreach (XElement setting in Cs(C(body, "AccessSettings"), "AccessSetting"))
+            foreach (XElement setting in ChildElements(ChildElement(body, "AccessSettings"), "AccessSetting"))
             {
-                string href = (string)C(setting, "Subject")?.Attribute("href");
+                string href = (string)ChildElement(setting, "Subject")?.Attribute("href");
                 XElement subject = href == null ? null : (Regex.IsMatch(href, "/admin/group/") ? Resolve(href, "Group", "group") : Resolve(href, "User", "user"));
                 if (subject == null || Inventory.OrgOf(subject) != org)
                     throw ApiError.BadRequest("Bad request: the subject \"" + href + "\" is not a member of org \"" + Inventory.Name(org) + "\"");
-                string level = T(setting, "AccessLevel");
+                string level = ChildText(setting, "AccessLevel");
                 if (!AccessLevels.Contains(level))
                     throw ApiError.BadRequest("Bad request: \"" + level + "\" is not an access level");
                 access.Add(new XElement("Access", new XAttribute("subject", Inventory.Name(subject)), new XAttribute("level", level)));

@@ -56,38 +56,38 @@ namespace vCloudServer
             e.ReplaceAttributes(first.Concat(rest));
         }
 
-        static XElement Description(XElement e) => new XElement(v + "Description", Inventory.A(e, "description", ""));
+        static XElement Description(XElement e) => new XElement(v + "Description", Inventory.Attr(e, "description", ""));
 
         XElement OwnerOf(XElement e)
         {
-            string ownerOrg = Inventory.A(e, "ownerOrg");
+            string ownerOrg = Inventory.Attr(e, "ownerOrg");
             XElement org = ownerOrg != null ? inv.OrgByName(ownerOrg) : Inventory.OrgOf(e);
-            return Inventory.User(org, Inventory.A(e, "owner"));
+            return Inventory.User(org, Inventory.Attr(e, "owner"));
         }
 
         static XElement MorefObject(XElement vc, string kind, string moref) =>
-            vc?.Elements(kind).FirstOrDefault(x => Same(Inventory.A(x, "moref"), moref));
+            vc?.Elements(kind).FirstOrDefault(x => Same(Inventory.Attr(x, "moref"), moref));
 
-        string HostName(XElement vm) => Inventory.Name(MorefObject(inv.VimServerOfVm(vm), "Host", Inventory.A(vm, "host")));
+        string HostName(XElement vm) => Inventory.Name(MorefObject(inv.VimServerOfVm(vm), "Host", Inventory.Attr(vm, "host")));
 
         static List<XElement> Nics(XElement vm) => vm.Elements("Nic").OrderBy(n => Inventory.Int(n, "index")).ToList();
 
         static XElement PrimaryNic(XElement vm)
         {
             List<XElement> nics = Nics(vm);
-            string primary = Inventory.A(vm, "primaryNic");
-            return nics.FirstOrDefault(n => Inventory.A(n, "index") == primary) ?? nics.FirstOrDefault();
+            string primary = Inventory.Attr(vm, "primaryNic");
+            return nics.FirstOrDefault(n => Inventory.Attr(n, "index") == primary) ?? nics.FirstOrDefault();
         }
 
         static XElement CatalogItemOf(XElement template) =>
-            Inventory.OrgOf(template).Descendants("CatalogItem").FirstOrDefault(i => Same(Inventory.A(i, "template"), Inventory.Id(template)));
+            Inventory.OrgOf(template).Descendants("CatalogItem").FirstOrDefault(i => Same(Inventory.Attr(i, "template"), Inventory.Id(template)));
 
         /// <summary>The IP settings of a vApp network: its own, or else those of the org network it is connected to.</summary>
         static XElement NetworkSettings(XElement vappNetwork)
         {
-            if (Inventory.A(vappNetwork, "gateway") != null)
+            if (Inventory.Attr(vappNetwork, "gateway") != null)
                 return vappNetwork;
-            return Inventory.Network(Inventory.OrgOf(vappNetwork), Inventory.A(vappNetwork, "parent")) ?? vappNetwork;
+            return Inventory.Network(Inventory.OrgOf(vappNetwork), Inventory.Attr(vappNetwork, "parent")) ?? vappNetwork;
         }
 
         // ---- versions, session, org lists -------------------------------------------------
@@ -96,7 +96,7 @@ namespace vCloudServer
         {
             XNamespace ver = Ns.Versions;
             var doc = new XElement(ver + "SupportedVersions");
-            foreach (string version in Inventory.A(inv.Root, "apiVersions", ApiVersion).Split(' ', StringSplitOptions.RemoveEmptyEntries))
+            foreach (string version in Inventory.Attr(inv.Root, "apiVersions", ApiVersion).Split(' ', StringSplitOptions.RemoveEmptyEntries))
                 doc.Add(new XElement(ver + "VersionInfo", new XAttribute("deprecated", "false"),
                     new XElement(ver + "Version", version),
                     new XElement(ver + "LoginUrl", Url("/api/sessions"))));
@@ -109,7 +109,7 @@ namespace vCloudServer
             return new XElement(v + "Session",
                 new XAttribute("user", Inventory.Name(user)),
                 new XAttribute("org", Inventory.Name(org)),
-                new XAttribute("roles", Inventory.A(user, "role", "")),
+                new XAttribute("roles", Inventory.Attr(user, "role", "")),
                 new XAttribute("userId", Inventory.UrnOf(user)),
                 new XAttribute("href", Url("/api/session/")),
                 new XAttribute("type", "application/vnd.vmware.vcloud.session+xml"),
@@ -149,7 +149,7 @@ namespace vCloudServer
                 doc.Add(Link("down", "application/vnd.vmware.vcloud.orgNetwork+xml", Url("/api/network/" + Inventory.Id(net)), Inventory.Name(net)));
             doc.Add(Link("alternate", "application/vnd.vmware.admin.organization+xml", Url("/api/admin/org/" + id)));
             doc.Add(Description(org),
-                new XElement(v + "FullName", Inventory.A(org, "fullName", Inventory.Name(org))),
+                new XElement(v + "FullName", Inventory.Attr(org, "fullName", Inventory.Name(org))),
                 new XElement(v + "IsEnabled", "true"));
             return doc;
         }
@@ -161,7 +161,7 @@ namespace vCloudServer
                 new XAttribute("href", Url("/api/admin/")),
                 new XAttribute("type", "application/vnd.vmware.admin.vcloud+xml"),
                 Link("down", "application/vnd.vmware.admin.systemOrganization+xml", Url("/api/admin/org/" + Inventory.Id(inv.OrgByName("System"))), "System"),
-                new XElement(v + "Description", Inventory.A(inv.Root, "description")),
+                new XElement(v + "Description", Inventory.Attr(inv.Root, "description")),
                 new XElement(v + "OrganizationReferences",
                     VisibleOrgs.Select(o => Ref(v + "OrganizationReference", o, "application/vnd.vmware.admin.organization+xml", Url("/api/admin/org/" + Inventory.Id(o))))),
                 session.IsSystem
@@ -174,18 +174,18 @@ namespace vCloudServer
         XElement AdminOrgDoc(XElement org)
         {
             string id = Inventory.Id(org);
-            string mode = Inventory.A(org, "ldapMode", "NONE");
+            string mode = Inventory.Attr(org, "ldapMode", "NONE");
             XElement ldap = new XElement(v + "OrgLdapSettings",
                 new XAttribute("href", Url("/api/admin/org/" + id + "/settings/ldap")),
                 new XAttribute("type", "application/vnd.vmware.admin.organizationLdapSettings+xml"),
                 new XElement(v + "OrgLdapMode", mode),
-                mode == "SYSTEM" ? new XElement(v + "CustomUsersOu", Inventory.A(org, "customUsersOu", "")) : null,
+                mode == "SYSTEM" ? new XElement(v + "CustomUsersOu", Inventory.Attr(org, "customUsersOu", "")) : null,
                 mode == "CUSTOM" ? CustomOrgLdapSettings(org) : null);
             var doc = Root(v + "AdminOrg", org, "application/vnd.vmware.admin.organization+xml", Url("/api/admin/org/" + id));
             doc.Add(Link("alternate", Inventory.TypeOf(org), Href(org)),
                 Link("edit", "application/vnd.vmware.admin.organization+xml", Url("/api/admin/org/" + id)),
                 Description(org),
-                new XElement(v + "FullName", Inventory.A(org, "fullName", Inventory.Name(org))),
+                new XElement(v + "FullName", Inventory.Attr(org, "fullName", Inventory.Name(org))),
                 new XElement(v + "IsEnabled", "true"),
                 new XElement(v + "Settings",
                     new XAttribute("href", Url("/api/admin/org/" + id + "/settings")),
@@ -218,10 +218,10 @@ namespace vCloudServer
         static XElement CustomOrgLdapSettings(XElement org)
         {
             return new XElement(v + "CustomOrgLdapSettings",
-                new XElement(v + "HostName", Inventory.A(org, "ldapHostName", "")),
+                new XElement(v + "HostName", Inventory.Attr(org, "ldapHostName", "")),
                 new XElement(v + "Port", 389),
                 new XElement(v + "IsSsl", "false"),
-                new XElement(v + "SearchBase", Inventory.A(org, "ldapSearchBase", "")),
+                new XElement(v + "SearchBase", Inventory.Attr(org, "ldapSearchBase", "")),
                 new XElement(v + "AuthenticationMechanism", "SIMPLE"),
                 new XElement(v + "IsGroupSearchBaseEnabled", "false"),
                 new XElement(v + "ConnectorType", "ACTIVE_DIRECTORY"),
@@ -262,7 +262,7 @@ namespace vCloudServer
             string id = Inventory.Id(vdc);
             string path = Href(vdc);
             XElement org = Inventory.OrgOf(vdc);
-            XElement pvdc = inv.ProviderVdc(Inventory.A(vdc, "providerVdc"));
+            XElement pvdc = inv.ProviderVdc(Inventory.Attr(vdc, "providerVdc"));
             XElement vc = inv.VimServerOfVdc(vdc);
             var profiles = vdc.Elements("StorageProfile").ToList();
             var doc = Root(admin ? v + "AdminVdc" : v + "Vdc", vdc,
@@ -276,7 +276,7 @@ namespace vCloudServer
                 Link("add", "application/vnd.vmware.vcloud.captureVAppParams+xml", path + "/action/captureVApp"),
                 admin ? Link("alternate", Inventory.TypeOf(vdc), path) : Link("alternate", "application/vnd.vmware.admin.vdc+xml", Url("/api/admin/vdc/" + id)),
                 Description(vdc),
-                new XElement(v + "AllocationModel", Inventory.A(vdc, "allocationModel", "AllocationPool")),
+                new XElement(v + "AllocationModel", Inventory.Attr(vdc, "allocationModel", "AllocationPool")),
                 new XElement(v + "StorageCapacity",
                     new XElement(v + "Units", "MB"),
                     new XElement(v + "Allocated", profiles.Sum(p => Inventory.Long(p, "limitMB"))),
@@ -305,7 +305,7 @@ namespace vCloudServer
                     new XElement(v + "VCpuInMhz", 1000),
                     new XElement(v + "IsThinProvision", "false"),
                     Ref(v + "ProviderVdcReference", pvdc, "application/vnd.vmware.admin.providervdc+xml", Url("/api/admin/providervdc/" + Inventory.Id(pvdc))),
-                    new XElement(v + "ResourcePoolRefs", VimObjectRef(vmext + "VimObjectRef", vc, Inventory.A(vdc, "resourcePool"), "RESOURCE_POOL")),
+                    new XElement(v + "ResourcePoolRefs", VimObjectRef(vmext + "VimObjectRef", vc, Inventory.Attr(vdc, "resourcePool"), "RESOURCE_POOL")),
                     new XElement(v + "UsesFastProvisioning", "false"));
             return doc;
         }
@@ -370,7 +370,7 @@ namespace vCloudServer
                 StartupDoc(vapp),
                 NetworkSectionDoc(vapp),
                 NetworkConfigDoc(vapp),
-                new XElement(v + "DateCreated", Inventory.A(vapp, "created")),
+                new XElement(v + "DateCreated", Inventory.Attr(vapp, "created")),
                 OwnerDoc(vapp),
                 new XElement(v + "InMaintenanceMode", "false"),
                 new XElement(v + "Children", vapp.Elements("Vm").Select(vm => VmDoc(vm, false))));
@@ -398,7 +398,7 @@ namespace vCloudServer
             string href = Href(vapp) + "/leaseSettingsSection/";
             string type = "application/vnd.vmware.vcloud.leaseSettingsSection+xml";
             int deploymentSeconds = Inventory.Int(vapp, "deploymentLeaseSeconds");
-            string deploymentExpiration = Inventory.A(vapp, "deploymentLeaseExpiration");
+            string deploymentExpiration = Inventory.Attr(vapp, "deploymentLeaseExpiration");
             return new XElement(v + "LeaseSettingsSection",
                 new XAttribute("href", href), new XAttribute("type", type), new XAttribute(ovf + "required", "false"),
                 new XElement(ovf + "Info", "Lease settings section"),
@@ -406,7 +406,7 @@ namespace vCloudServer
                 new XElement(v + "DeploymentLeaseInSeconds", deploymentSeconds),
                 new XElement(v + "StorageLeaseInSeconds", Inventory.Int(vapp, "storageLeaseSeconds")),
                 deploymentExpiration != null && Inventory.VAppDeployed(vapp) ? new XElement(v + "DeploymentLeaseExpiration", deploymentExpiration) : null,
-                Inventory.A(vapp, "storageLeaseExpiration") != null ? new XElement(v + "StorageLeaseExpiration", Inventory.A(vapp, "storageLeaseExpiration")) : null);
+                Inventory.Attr(vapp, "storageLeaseExpiration") != null ? new XElement(v + "StorageLeaseExpiration", Inventory.Attr(vapp, "storageLeaseExpiration")) : null);
         }
 
         /// <summary>The vApp's VMs in start order: each VM's startOrder, else its place in the vApp.</summary>
@@ -427,9 +427,9 @@ namespace vCloudServer
                 StartupOrder(vapp).Select(vm => new XElement(ovf + "Item",
                     new XAttribute(ovf + "id", Inventory.Name(vm)),
                     new XAttribute(ovf + "order", Inventory.Int(vm, "startOrder", vms.IndexOf(vm))),
-                    new XAttribute(ovf + "startAction", Inventory.A(vm, "startAction", "powerOn")),
+                    new XAttribute(ovf + "startAction", Inventory.Attr(vm, "startAction", "powerOn")),
                     new XAttribute(ovf + "startDelay", Inventory.Int(vm, "startDelay")),
-                    new XAttribute(ovf + "stopAction", Inventory.A(vm, "stopAction", "powerOff")),
+                    new XAttribute(ovf + "stopAction", Inventory.Attr(vm, "stopAction", "powerOff")),
                     new XAttribute(ovf + "stopDelay", Inventory.Int(vm, "stopDelay")))),
                 Link("edit", type, href));
         }
@@ -442,7 +442,7 @@ namespace vCloudServer
                 new XElement(ovf + "Info", "The list of logical networks"),
                 vapp.Elements("VAppNetwork").Select(n => new XElement(ovf + "Network",
                     new XAttribute(ovf + "name", Inventory.Name(n)),
-                    new XElement(ovf + "Description", Inventory.A(n, "description", "")))));
+                    new XElement(ovf + "Description", Inventory.Attr(n, "description", "")))));
         }
 
         XElement NetworkConfigDoc(XElement vapp)
@@ -456,7 +456,7 @@ namespace vCloudServer
                 template ? null : Link("edit", type, href),
                 vapp.Elements("VAppNetwork").Select(n => new XElement(v + "NetworkConfig",
                     new XAttribute("networkName", Inventory.Name(n)),
-                    new XElement(v + "Description", Inventory.A(n, "description", "")),
+                    new XElement(v + "Description", Inventory.Attr(n, "description", "")),
                     NetworkConfiguration(n),
                     new XElement(v + "IsDeployed", Inventory.VAppDeployed(vapp) ? "true" : "false"))));
         }
@@ -465,24 +465,24 @@ namespace vCloudServer
         XElement NetworkConfiguration(XElement net)
         {
             XElement settings = net.Name.LocalName == "Network" ? net : NetworkSettings(net);
-            XElement parent = net.Name.LocalName == "VAppNetwork" ? Inventory.Network(Inventory.OrgOf(net), Inventory.A(net, "parent")) : null;
-            string range = Inventory.A(settings, "ipRange");
+            XElement parent = net.Name.LocalName == "VAppNetwork" ? Inventory.Network(Inventory.OrgOf(net), Inventory.Attr(net, "parent")) : null;
+            string range = Inventory.Attr(settings, "ipRange");
             return new XElement(v + "Configuration",
                 new XElement(v + "IpScopes",
                     new XElement(v + "IpScope",
                         new XElement(v + "IsInherited", settings != net ? "true" : "false"),
-                        new XElement(v + "Gateway", Inventory.A(settings, "gateway", "")),
-                        new XElement(v + "Netmask", Inventory.A(settings, "netmask", "")),
-                        Inventory.A(settings, "dns1") == null ? null : new XElement(v + "Dns1", Inventory.A(settings, "dns1")),
-                        Inventory.A(settings, "dns2") == null ? null : new XElement(v + "Dns2", Inventory.A(settings, "dns2")),
-                        Inventory.A(settings, "dnsSuffix") == null ? null : new XElement(v + "DnsSuffix", Inventory.A(settings, "dnsSuffix")),
+                        new XElement(v + "Gateway", Inventory.Attr(settings, "gateway", "")),
+                        new XElement(v + "Netmask", Inventory.Attr(settings, "netmask", "")),
+                        Inventory.Attr(settings, "dns1") == null ? null : new XElement(v + "Dns1", Inventory.Attr(settings, "dns1")),
+                        Inventory.Attr(settings, "dns2") == null ? null : new XElement(v + "Dns2", Inventory.Attr(settings, "dns2")),
+                        Inventory.Attr(settings, "dnsSuffix") == null ? null : new XElement(v + "DnsSuffix", Inventory.Attr(settings, "dnsSuffix")),
                         new XElement(v + "IsEnabled", "true"),
                         range == null ? null : new XElement(v + "IpRanges", new XElement(v + "IpRange",
                             new XElement(v + "StartAddress", range.Split('-')[0]),
                             new XElement(v + "EndAddress", range.Split('-')[1]))))),
                 parent == null ? null : new XElement(v + "ParentNetwork",
                     new XAttribute("href", Href(parent)), new XAttribute("id", Inventory.Id(parent)), new XAttribute("name", Inventory.Name(parent))),
-                new XElement(v + "FenceMode", Inventory.A(net, "fenceMode", parent == null ? "isolated" : "bridged")),
+                new XElement(v + "FenceMode", Inventory.Attr(net, "fenceMode", parent == null ? "isolated" : "bridged")),
                 new XElement(v + "RetainNetInfoAcrossDeployments", "false"));
         }
 
@@ -496,7 +496,7 @@ namespace vCloudServer
                 new XAttribute("href", Url("/api/admin/network/" + Inventory.Id(net))),
                 new XAttribute("type", "application/vnd.vmware.vcloud.vAppNetwork+xml"),
                 Link("up", Inventory.TypeOf(vapp), Href(vapp)),
-                new XElement(v + "Description", Inventory.A(net, "description", "")),
+                new XElement(v + "Description", Inventory.Attr(net, "description", "")),
                 NetworkConfiguration(net),
                 new XElement(v + "IsDeployed", Inventory.VAppDeployed(vapp) ? "true" : "false"));
             return doc;
@@ -519,11 +519,11 @@ namespace vCloudServer
             XElement org = Inventory.OrgOf(entity);
             bool everyone = Inventory.Flag(entity, "sharedToEveryone");
             var settings = entity.Elements("Access").Select(a => new XElement(v + "AccessSetting",
-                Ref(v + "Subject", Inventory.Subject(org, Inventory.A(a, "subject"))),
-                new XElement(v + "AccessLevel", Inventory.A(a, "level")))).ToList();
+                Ref(v + "Subject", Inventory.Subject(org, Inventory.Attr(a, "subject"))),
+                new XElement(v + "AccessLevel", Inventory.Attr(a, "level")))).ToList();
             return new XElement(v + "ControlAccessParams",
                 new XElement(v + "IsSharedToEveryone", everyone ? "true" : "false"),
-                everyone ? new XElement(v + "EveryoneAccessLevel", Inventory.A(entity, "everyoneAccess", "ReadOnly")) : null,
+                everyone ? new XElement(v + "EveryoneAccessLevel", Inventory.Attr(entity, "everyoneAccess", "ReadOnly")) : null,
                 settings.Count > 0 ? new XElement(v + "AccessSettings", settings) : null);
         }
 
@@ -541,34 +541,34 @@ namespace vCloudServer
 
         XElement MetadataEntry(XElement entity, XElement entry, bool withLinks)
         {
-            string href = Href(entity) + "/metadata/" + Uri.EscapeDataString(Inventory.A(entry, "key"));
+            string href = Href(entity) + "/metadata/" + Uri.EscapeDataString(Inventory.Attr(entry, "key"));
             return new XElement(v + "MetadataEntry",
                 withLinks ? new XAttribute("href", href) : null,
                 withLinks ? new XAttribute("type", "application/vnd.vmware.vcloud.metadata.value+xml") : null,
                 withLinks ? Link("up", MetadataType, Href(entity) + "/metadata") : null,
                 MetadataDomain(entry),
-                new XElement(v + "Key", Inventory.A(entry, "key")),
+                new XElement(v + "Key", Inventory.Attr(entry, "key")),
                 TypedValue(entry));
         }
 
         static XElement MetadataDomain(XElement entry)
         {
-            string domain = Inventory.A(entry, "domain", "GENERAL");
+            string domain = Inventory.Attr(entry, "domain", "GENERAL");
             if (domain == "GENERAL")
                 return null;
-            return new XElement(v + "Domain", new XAttribute("visibility", Inventory.A(entry, "visibility", "READONLY")), domain);
+            return new XElement(v + "Domain", new XAttribute("visibility", Inventory.Attr(entry, "visibility", "READONLY")), domain);
         }
 
         static XElement TypedValue(XElement entry)
         {
             return new XElement(v + "TypedValue",
-                new XAttribute(xsi + "type", Inventory.A(entry, "type", "MetadataStringValue")),
-                new XElement(v + "Value", Inventory.A(entry, "value")));
+                new XAttribute(xsi + "type", Inventory.Attr(entry, "type", "MetadataStringValue")),
+                new XElement(v + "Value", Inventory.Attr(entry, "value")));
         }
 
         XElement MetadataValueDoc(XElement entity, string key)
         {
-            XElement entry = entity.Elements("Metadata").FirstOrDefault(m => Inventory.A(m, "key") == key)
+            XElement entry = entity.Elements("Metadata").FirstOrDefault(m => Inventory.Attr(m, "key") == key)
                 ?? throw ApiError.Forbidden("metadata entry " + key);
             return new XElement(v + "MetadataValue",
                 new XAttribute("href", Href(entity) + "/metadata/" + Uri.EscapeDataString(key)),
@@ -600,8 +600,8 @@ namespace vCloudServer
                     GuestCustomizationDoc(vm),
                     VirtualHardwareDoc(vm),
                     OperatingSystemDoc(vm),
-                    new XElement(v + "VAppScopedLocalId", Inventory.A(vm, "scopedLocalId", "")),
-                    new XElement(v + "DateCreated", Inventory.A(vm, "created")));
+                    new XElement(v + "VAppScopedLocalId", Inventory.Attr(vm, "scopedLocalId", "")),
+                    new XElement(v + "DateCreated", Inventory.Attr(vm, "created")));
                 return t;
             }
 
@@ -626,9 +626,9 @@ namespace vCloudServer
                 OperatingSystemDoc(vm),
                 NetworkConnectionDoc(vm),
                 GuestCustomizationDoc(vm),
-                new XElement(v + "DateCreated", Inventory.A(vm, "created")),
-                new XElement(v + "VAppScopedLocalId", Inventory.A(vm, "scopedLocalId", "")),
-                Ref(v + "StorageProfile", Inventory.StorageProfile(Inventory.VdcOf(vm), Inventory.A(vm, "storageProfile"))));
+                new XElement(v + "DateCreated", Inventory.Attr(vm, "created")),
+                new XElement(v + "VAppScopedLocalId", Inventory.Attr(vm, "scopedLocalId", "")),
+                Ref(v + "StorageProfile", Inventory.StorageProfile(Inventory.VdcOf(vm), Inventory.Attr(vm, "storageProfile"))));
             return doc;
         }
 
@@ -652,9 +652,9 @@ namespace vCloudServer
             XElement vc = inv.VimServerOfVm(vm);
             return new XElement(v + "VCloudExtension", new XAttribute("required", "false"),
                 new XElement(vmext + "VmVimInfo",
-                    VimObjectRef(vmext + "VmVimObjectRef", vc, Inventory.A(vm, "moref"), "VIRTUAL_MACHINE", vmext),
-                    VimObjectRef(vmext + "DatastoreVimObjectRef", vc, Inventory.A(vm, "datastore"), "DATASTORE", vmext),
-                    VimObjectRef(vmext + "HostVimObjectRef", vc, Inventory.A(vm, "host"), "HOST", vmext),
+                    VimObjectRef(vmext + "VmVimObjectRef", vc, Inventory.Attr(vm, "moref"), "VIRTUAL_MACHINE", vmext),
+                    VimObjectRef(vmext + "DatastoreVimObjectRef", vc, Inventory.Attr(vm, "datastore"), "DATASTORE", vmext),
+                    VimObjectRef(vmext + "HostVimObjectRef", vc, Inventory.Attr(vm, "host"), "HOST", vmext),
                     new XElement(vmext + "VirtualDisksMaxChainLength", 1)));
         }
 
@@ -676,18 +676,18 @@ namespace vCloudServer
                     new XElement(vssd + "VirtualSystemType", "vmx-" + Inventory.Int(vm, "hardwareVersion", 14))));
             foreach (XElement nic in Nics(vm))
             {
-                string network = Inventory.A(nic, "network", "none");
+                string network = Inventory.Attr(nic, "network", "none");
                 doc.Add(new XElement(ovf + "Item",
-                    new XElement(rasd + "Address", Inventory.A(nic, "mac")),
-                    new XElement(rasd + "AddressOnParent", Inventory.A(nic, "index")),
+                    new XElement(rasd + "Address", Inventory.Attr(nic, "mac")),
+                    new XElement(rasd + "AddressOnParent", Inventory.Attr(nic, "index")),
                     new XElement(rasd + "AutomaticAllocation", NicConnected(nic) ? "true" : "false"),
                     new XElement(rasd + "Connection",
-                        new XAttribute(v + "ipAddressingMode", Inventory.A(nic, "mode", "NONE")),
-                        Inventory.A(nic, "ip") == null ? null : new XAttribute(v + "ipAddress", Inventory.A(nic, "ip")),
+                        new XAttribute(v + "ipAddressingMode", Inventory.Attr(nic, "mode", "NONE")),
+                        Inventory.Attr(nic, "ip") == null ? null : new XAttribute(v + "ipAddress", Inventory.Attr(nic, "ip")),
                         new XAttribute(v + "primaryNetworkConnection", nic == primary ? "true" : "false"),
                         network),
                     new XElement(rasd + "Description", "Vmxnet3 ethernet adapter on \"" + network + "\""),
-                    new XElement(rasd + "ElementName", "Network adapter " + Inventory.A(nic, "index")),
+                    new XElement(rasd + "ElementName", "Network adapter " + Inventory.Attr(nic, "index")),
                     new XElement(rasd + "InstanceID", instance++),
                     new XElement(rasd + "ResourceSubType", "VMXNET3"),
                     new XElement(rasd + "ResourceType", 10)));
@@ -713,20 +713,20 @@ namespace vCloudServer
             return doc;
         }
 
-        static bool NicConnected(XElement nic) => Inventory.Flag(nic, "connected", Inventory.A(nic, "network", "none") != "none");
+        static bool NicConnected(XElement nic) => Inventory.Flag(nic, "connected", Inventory.Attr(nic, "network", "none") != "none");
 
         XElement OperatingSystemDoc(XElement vm)
         {
             string href = Href(vm) + "/operatingSystemSection/";
             string type = "application/vnd.vmware.vcloud.operatingSystemSection+xml";
-            string osType = Inventory.A(vm, "osType", "otherGuest");
+            string osType = Inventory.Attr(vm, "osType", "otherGuest");
             return new XElement(ovf + "OperatingSystemSection",
                 new XAttribute(ovf + "id", osType.StartsWith("windows") ? 103 : 101),
                 new XAttribute(v + "href", href),
                 new XAttribute(v + "type", type),
                 new XAttribute(vmw + "osType", osType),
                 new XElement(ovf + "Info", "Specifies the operating system installed"),
-                new XElement(ovf + "Description", Inventory.A(vm, "guestOs", "")),
+                new XElement(ovf + "Description", Inventory.Attr(vm, "guestOs", "")),
                 Inventory.IsTemplateVm(vm) ? null : Link("edit", type, href));
         }
 
@@ -738,15 +738,15 @@ namespace vCloudServer
             return new XElement(v + "NetworkConnectionSection",
                 new XAttribute("href", href), new XAttribute("type", type), new XAttribute(ovf + "required", "false"),
                 new XElement(ovf + "Info", "Specifies the available VM network connections"),
-                nics.Count == 0 ? null : new XElement(v + "PrimaryNetworkConnectionIndex", Inventory.A(PrimaryNic(vm), "index")),
+                nics.Count == 0 ? null : new XElement(v + "PrimaryNetworkConnectionIndex", Inventory.Attr(PrimaryNic(vm), "index")),
                 nics.Select(nic => new XElement(v + "NetworkConnection",
                     new XAttribute("needsCustomization", "false"),
-                    new XAttribute("network", Inventory.A(nic, "network", "none")),
-                    new XElement(v + "NetworkConnectionIndex", Inventory.A(nic, "index")),
-                    Inventory.A(nic, "ip") == null ? null : new XElement(v + "IpAddress", Inventory.A(nic, "ip")),
+                    new XAttribute("network", Inventory.Attr(nic, "network", "none")),
+                    new XElement(v + "NetworkConnectionIndex", Inventory.Attr(nic, "index")),
+                    Inventory.Attr(nic, "ip") == null ? null : new XElement(v + "IpAddress", Inventory.Attr(nic, "ip")),
                     new XElement(v + "IsConnected", NicConnected(nic) ? "true" : "false"),
-                    new XElement(v + "MACAddress", Inventory.A(nic, "mac", "")),
-                    new XElement(v + "IpAddressAllocationMode", Inventory.A(nic, "mode", "NONE")),
+                    new XElement(v + "MACAddress", Inventory.Attr(nic, "mac", "")),
+                    new XElement(v + "IpAddressAllocationMode", Inventory.Attr(nic, "mode", "NONE")),
                     new XElement(v + "NetworkAdapterType", "VMXNET3"))),
                 Inventory.IsTemplateVm(vm) ? null : Link("edit", type, href));
         }
@@ -768,7 +768,7 @@ namespace vCloudServer
                 new XElement(v + "AdminAutoLogonEnabled", "false"),
                 new XElement(v + "AdminAutoLogonCount", 0),
                 new XElement(v + "ResetPasswordRequired", "false"),
-                new XElement(v + "ComputerName", Inventory.A(vm, "computerName", Inventory.Name(vm))),
+                new XElement(v + "ComputerName", Inventory.Attr(vm, "computerName", Inventory.Name(vm))),
                 Inventory.IsTemplateVm(vm) ? null : Link("edit", type, href));
         }
 
@@ -797,7 +797,7 @@ namespace vCloudServer
                     new XElement(v + "StorageLeaseInSeconds", Inventory.Int(template, "storageLeaseSeconds"))),
                 NetworkSectionDoc(template),
                 NetworkConfigDoc(template),
-                new XElement(v + "DateCreated", Inventory.A(template, "created")));
+                new XElement(v + "DateCreated", Inventory.Attr(template, "created")));
             return doc;
         }
 
@@ -813,7 +813,7 @@ namespace vCloudServer
                 Description(catalog),
                 new XElement(v + "CatalogItems", catalog.Elements("CatalogItem").Select(i => Ref(v + "CatalogItem", i))),
                 new XElement(v + "IsPublished", "false"),
-                new XElement(v + "DateCreated", Inventory.A(catalog, "created")),
+                new XElement(v + "DateCreated", Inventory.Attr(catalog, "created")),
                 new XElement(v + "VersionNumber", catalog.Elements("CatalogItem").Count() + 1));
             return doc;
         }
@@ -821,7 +821,7 @@ namespace vCloudServer
         XElement CatalogItemDoc(XElement item)
         {
             XElement catalog = item.Parent;
-            XElement template = inv.ById(Inventory.A(item, "template"), "VAppTemplate");
+            XElement template = inv.ById(Inventory.Attr(item, "template"), "VAppTemplate");
             var doc = Root(v + "CatalogItem", item);
             doc.Add(Link("up", Inventory.TypeOf(catalog), Href(catalog)),
                 Link("down", MetadataType, Href(item) + "/metadata"),
@@ -829,7 +829,7 @@ namespace vCloudServer
                 Link("remove", null, Href(item)),
                 Description(item),
                 Ref(v + "Entity", template),
-                new XElement(v + "DateCreated", Inventory.A(template, "created")),
+                new XElement(v + "DateCreated", Inventory.Attr(template, "created")),
                 new XElement(v + "VersionNumber", 1));
             return doc;
         }
@@ -839,20 +839,20 @@ namespace vCloudServer
         XElement UserDoc(XElement user)
         {
             XElement org = Inventory.OrgOf(user);
-            string provider = Inventory.A(user, "provider", "INTEGRATED");
-            bool external = Inventory.A(user, "ldapDN") != null || provider != "INTEGRATED";
+            string provider = Inventory.Attr(user, "provider", "INTEGRATED");
+            bool external = Inventory.Attr(user, "ldapDN") != null || provider != "INTEGRATED";
             bool groupRole = Inventory.Flag(user, "groupRole");
-            var groups = (Inventory.A(user, "groups") ?? "").Split(' ', StringSplitOptions.RemoveEmptyEntries)
+            var groups = (Inventory.Attr(user, "groups") ?? "").Split(' ', StringSplitOptions.RemoveEmptyEntries)
                 .Select(g => Inventory.Group(org, g)).Where(g => g != null).ToList();
             var doc = Root(v + "User", user);
             doc.Add(Link("edit", Inventory.TypeOf(user), Href(user)),
                 Link("remove", null, Href(user)),
                 Link("up", "application/vnd.vmware.admin.organization+xml", Url("/api/admin/org/" + Inventory.Id(org))),
-                new XElement(v + "FullName", Inventory.A(user, "fullName", "")),
+                new XElement(v + "FullName", Inventory.Attr(user, "fullName", "")),
                 new XElement(v + "EmailAddress", Inventory.Name(user).Contains('@') ? Inventory.Name(user) : Inventory.Name(user) + "@" + Inventory.Name(org).ToLowerInvariant() + ".example.test"),
                 new XElement(v + "IsEnabled", Inventory.Flag(user, "enabled", true) ? "true" : "false"),
                 new XElement(v + "IsLocked", "false"),
-                new XElement(v + "NameInSource", Inventory.A(user, "ldapDN", Inventory.Name(user))),
+                new XElement(v + "NameInSource", Inventory.Attr(user, "ldapDN", Inventory.Name(user))),
                 new XElement(v + "IsAlertEnabled", "false"),
                 new XElement(v + "IsExternal", external ? "true" : "false"),
                 new XElement(v + "ProviderType", provider),
@@ -860,7 +860,7 @@ namespace vCloudServer
                 new XElement(v + "IsGroupRole", groupRole ? "true" : "false"),
                 new XElement(v + "StoredVmQuota", 0),
                 new XElement(v + "DeployedVmQuota", 0),
-                Ref(v + "Role", inv.Role(Inventory.A(user, "role"))),
+                Ref(v + "Role", inv.Role(Inventory.Attr(user, "role"))),
                 new XElement(v + "GroupReferences", groups.Select(g => Ref(v + "GroupReference", g))));
             return doc;
         }
@@ -869,16 +869,16 @@ namespace vCloudServer
         {
             XElement org = Inventory.OrgOf(group);
             var members = org.Elements("User").Where(u =>
-                (Inventory.A(u, "groups") ?? "").Split(' ').Any(g => Same(g, Inventory.Name(group))));
+                (Inventory.Attr(u, "groups") ?? "").Split(' ').Any(g => Same(g, Inventory.Name(group))));
             var doc = Root(v + "Group", group);
             doc.Add(Link("edit", Inventory.TypeOf(group), Href(group)),
                 Link("remove", null, Href(group)),
                 Link("up", "application/vnd.vmware.admin.organization+xml", Url("/api/admin/org/" + Inventory.Id(org))),
                 Description(group),
-                new XElement(v + "NameInSource", Inventory.A(group, "nameInSource", Inventory.Name(group))),
+                new XElement(v + "NameInSource", Inventory.Attr(group, "nameInSource", Inventory.Name(group))),
                 new XElement(v + "UsersList", members.Select(u => Ref(v + "UserReference", u))),
-                new XElement(v + "ProviderType", Inventory.A(group, "provider", "INTEGRATED")),
-                Ref(v + "Role", inv.Role(Inventory.A(group, "role"))));
+                new XElement(v + "ProviderType", Inventory.Attr(group, "provider", "INTEGRATED")),
+                Ref(v + "Role", inv.Role(Inventory.Attr(group, "role"))));
             return doc;
         }
 
@@ -930,16 +930,16 @@ namespace vCloudServer
                 new XAttribute("href", Url("/api/admin/extension/settings/ldapSettings")),
                 new XAttribute("type", "application/vnd.vmware.admin.ldapSettings+xml"),
                 Link("edit", "application/vnd.vmware.admin.ldapSettings+xml", Url("/api/admin/extension/settings/ldapSettings")),
-                new XElement(vmext + "HostName", Inventory.A(ldap, "hostName", "")),
-                new XElement(vmext + "Port", Inventory.A(ldap, "port", "389")),
+                new XElement(vmext + "HostName", Inventory.Attr(ldap, "hostName", "")),
+                new XElement(vmext + "Port", Inventory.Attr(ldap, "port", "389")),
                 new XElement(vmext + "IsSsl", "false"),
                 new XElement(vmext + "IsSslAcceptAll", "false"),
                 new XElement(vmext + "PagedSearchDisabled", "false"),
                 new XElement(vmext + "PageSize", 200),
                 new XElement(vmext + "MaxResults", 200),
                 new XElement(vmext + "MaxUserGroups", 1015),
-                new XElement(vmext + "SearchBase", Inventory.A(ldap, "searchBase", "")),
-                new XElement(vmext + "UserName", Inventory.A(ldap, "userName", "")),
+                new XElement(vmext + "SearchBase", Inventory.Attr(ldap, "searchBase", "")),
+                new XElement(vmext + "UserName", Inventory.Attr(ldap, "userName", "")),
                 new XElement(vmext + "AuthenticationMechanism", "SIMPLE"),
                 new XElement(vmext + "IsGroupSearchBaseEnabled", "false"),
                 new XElement(vmext + "ConnectorType", "ACTIVE_DIRECTORY"),
@@ -963,12 +963,12 @@ namespace vCloudServer
                 Link("add", "application/vnd.vmware.admin.importVmIntoExistingVAppTemplateParams+xml", path + "/importVmIntoExistingVAppTemplate"),
                 Link("add", "application/vnd.vmware.admin.importMediaParams+xml", path + "/importMedia"),
                 new XElement(v + "Description", ""),
-                new XElement(vmext + "Username", Inventory.A(vc, "userName")),
-                new XElement(vmext + "Url", Inventory.A(vc, "url")),
+                new XElement(vmext + "Username", Inventory.Attr(vc, "userName")),
+                new XElement(vmext + "Url", Inventory.Attr(vc, "url")),
                 new XElement(vmext + "IsEnabled", Inventory.Flag(vc, "enabled", true) ? "true" : "false"),
                 new XElement(vmext + "IsConnected", "true"),
-                new XElement(vmext + "Uuid", Inventory.A(vc, "uuid")),
-                new XElement(vmext + "VcVersion", Inventory.A(vc, "version")));
+                new XElement(vmext + "Uuid", Inventory.Attr(vc, "uuid")),
+                new XElement(vmext + "VcVersion", Inventory.Attr(vc, "version")));
             return doc;
         }
 
@@ -987,7 +987,7 @@ namespace vCloudServer
                 new XAttribute("type", "application/vnd.vmware.admin.vmsObjectRefsList+xml"),
                 vms.Skip((page - 1) * pageSize).Take(pageSize).Select(vm =>
                 {
-                    XElement r = VimObjectRef(vmext + "VmObjectRef", vc, Inventory.A(vm, "moref"), "VIRTUAL_MACHINE");
+                    XElement r = VimObjectRef(vmext + "VmObjectRef", vc, Inventory.Attr(vm, "moref"), "VIRTUAL_MACHINE");
                     Lead(r, new XAttribute("name", Inventory.Name(vm)));
                     return r;
                 }));
@@ -997,15 +997,15 @@ namespace vCloudServer
         XElement ExtensionProviderVdcDoc(XElement pvdc)
         {
             RequireSystem();
-            XElement vc = inv.VimServer(Inventory.A(pvdc, "vimServer"));
+            XElement vc = inv.VimServer(Inventory.Attr(pvdc, "vimServer"));
             var doc = Root(vmext + "VMWProviderVdc", pvdc);
             Lead(doc, new XAttribute("status", 1));
             doc.Add(Link("alternate", "application/vnd.vmware.admin.providervdc+xml", Url("/api/admin/providervdc/" + Inventory.Id(pvdc))),
                 Description(pvdc),
                 new XElement(v + "IsEnabled", "true"),
-                new XElement(vmext + "DataStoreRefs", Inventory.A(pvdc, "datastores", "").Split(' ', StringSplitOptions.RemoveEmptyEntries)
+                new XElement(vmext + "DataStoreRefs", Inventory.Attr(pvdc, "datastores", "").Split(' ', StringSplitOptions.RemoveEmptyEntries)
                     .Select(ds => VimObjectRef(vmext + "VimObjectRef", vc, ds, "DATASTORE"))),
-                new XElement(vmext + "ResourcePoolRefs", VimObjectRef(vmext + "VimObjectRef", vc, Inventory.A(pvdc, "resourcePool"), "RESOURCE_POOL")),
+                new XElement(vmext + "ResourcePoolRefs", VimObjectRef(vmext + "VimObjectRef", vc, Inventory.Attr(pvdc, "resourcePool"), "RESOURCE_POOL")),
                 Ref(vmext + "VimServer", vc));
             return doc;
         }
@@ -1018,7 +1018,7 @@ namespace vCloudServer
             doc.Add(Link("alternate", Inventory.TypeOf(pvdc), Href(pvdc)),
                 Description(pvdc),
                 new XElement(v + "IsEnabled", "true"),
-                new XElement(v + "Vdcs", inv.All("Vdc").Where(d => Same(Inventory.A(d, "providerVdc"), Inventory.Name(pvdc)))
+                new XElement(v + "Vdcs", inv.All("Vdc").Where(d => Same(Inventory.Attr(d, "providerVdc"), Inventory.Name(pvdc)))
                     .Select(d => Ref(v + "Vdc", d, "application/vnd.vmware.admin.vdc+xml", Url("/api/admin/vdc/" + Inventory.Id(d))))));
             return doc;
         }

@@ -274,7 +274,7 @@ namespace vCloudServer
             int at = user?.LastIndexOf('@') ?? -1;
             XElement org = at > 0 ? inv.OrgByName(user.Substring(at + 1)) : null;
             XElement account = org != null ? Inventory.User(org, user.Substring(0, at)) : null;
-            if (account == null || Inventory.A(account, "password") == null || Inventory.A(account, "password") != password
+            if (account == null || Inventory.Attr(account, "password") == null || Inventory.Attr(account, "password") != password
                 || !Inventory.Flag(account, "enabled", true))
                 return ErrorReply(401, "UNAUTHORIZED", "Unable to authenticate the user; check the user name, organization and password.");
 

@@ -56,16 +56,16 @@ namespace vCloudServer
 
         // ---- attributes -------------------------------------------------------------------
 
-        public static string A(XElement e, string name, string fallback = null)
+        public static string Attr(XElement e, string name, string fallback = null)
         {
             return (string)e?.Attribute(name) ?? fallback;
         }
 
-        public static string Name(XElement e) => A(e, "name");
-        public static string Id(XElement e) => A(e, "id");
-        public static bool Flag(XElement e, string name, bool fallback = false) => bool.Parse(A(e, name, fallback ? "true" : "false"));
-        public static int Int(XElement e, string name, int fallback = 0) => int.Parse(A(e, name, fallback.ToString()), CultureInfo.InvariantCulture);
-        public static long Long(XElement e, string name) => long.Parse(A(e, name, "0"), CultureInfo.InvariantCulture);
+        public static string Name(XElement e) => Attr(e, "name");
+        public static string Id(XElement e) => Attr(e, "id");
+        public static bool Flag(XElement e, string name, bool fallback = false) => bool.Parse(Attr(e, name, fallback ? "true" : "false"));
+        public static int Int(XElement e, string name, int fallback = 0) => int.Parse(Attr(e, name, fallback.ToString()), CultureInfo.InvariantCulture);
+        public static long Long(XElement e, string name) => long.Parse(Attr(e, name, "0"), CultureInfo.InvariantCulture);
 
         public static bool Same(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
 
@@ -114,7 +114,7 @@ namespace vCloudServer
         /// <summary>The vCenter that backs a VDC, through its provider VDC.</summary>
         public XElement VimServerOfVdc(XElement vdc)
         {
-            return VimServer(A(ProviderVdc(A(vdc, "providerVdc")), "vimServer"));
+            return VimServer(Attr(ProviderVdc(Attr(vdc, "providerVdc")), "vimServer"));
         }
 
         /// <summary>The vCenter that holds a VM (the one behind its VDC).</summary>
@@ -123,7 +123,7 @@ namespace vCloudServer
         /// <summary>A vCloud VM (in a vApp or a template) by its moref in a vCenter.</summary>
         public XElement VmByMoref(XElement vimServer, string moref)
         {
-            return All("Vm").FirstOrDefault(vm => Same(A(vm, "moref"), moref) && VimServerOfVm(vm) == vimServer);
+            return All("Vm").FirstOrDefault(vm => Same(Attr(vm, "moref"), moref) && VimServerOfVm(vm) == vimServer);
         }
 
         // ---- hrefs, ids and media types ---------------------------------------------------
@@ -212,7 +212,7 @@ namespace vCloudServer
         /// <summary>A vApp or template whose storage lease ran out.</summary>
         public static bool IsExpired(XElement vapp)
         {
-            string expiration = A(vapp, "storageLeaseExpiration");
+            string expiration = Attr(vapp, "storageLeaseExpiration");
             return expiration != null && DateTime.Parse(expiration, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) < DateTime.UtcNow;
         }
 
